@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.IO;
+using ASBaseLibrary.My;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace ASBaseLibrary
+{
+    public class RulesDbAccess
+    {
+        public static System.Data.Odbc.OdbcConnection ThisConnection;
+
+        public static OdbcConnection Connection
+        {
+            get
+            {
+                try
+                {
+                    if (RulesDbAccess.ThisConnection == null)
+                    {
+                        RulesDbAccess.ThisConnection = new OdbcConnection();
+                        bool flag1 = false;
+                        flag1 = true;
+                        string str = Conversions.ToString(MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Graitec\\AdvanceSteel\\2009\\Environment", "DataPath", null));
+                        // A missing registry value converts to an empty string, so it takes the
+                        // same default folder as an empty one.
+                        if (Operators.CompareString(str, "", false) == 0)
+                            str = "C:\\Documents and Settings\\All Users\\Application Data\\Graitec\\AdvanceSteel\\2009\\";
+                        if (flag1)
+                        {
+                            // A trailing backslash is checked so that "...\2009" and "...\2009\"
+                            // both give "...\2009\Configuration\DatabaseConfiguration.xml".
+                            string filename = !(str.EndsWith("\\")) ? str + "\\Configuration\\DatabaseConfiguration.xml" : str + "Configuration\\DatabaseConfiguration.xml";
+                            DataSet dataSet = new DataSet();
+                            // This throws if the file is absent; the stream is then left unclosed
+                            // and ThisConnection stays non-null with no connection string.
+                            FileStream fileStream = new FileStream(filename, FileMode.Open);
+                            dataSet.ReadXml(fileStream);
+                            int num = 0;
+                            int index;
+                            while (true)
+                            {
+                                int upperBound = checked(dataSet.Tables[0].Rows.Count - 1);
+                                if (num <= upperBound)
+                                {
+                                    index = num;
+                                    // Only the first row with Platform "x64" and Name "AstorRules"
+                                    // is used; later duplicates are ignored, and a missing column
+                                    // throws.
+                                    if (Operators.CompareString(dataSet.Tables[0].Rows[index]["Platform"].ToString(), "x64", false) == 0 && Operators.CompareString(dataSet.Tables[0].Rows[index]["Name"].ToString(), "AstorRules", false) == 0)
+                                    {
+                                        RulesDbAccess.ThisConnection.ConnectionString = dataSet.Tables[0].Rows[index]["Value"].ToString();
+                                        break;
+                                    }
+                                    checked { ++num; }
+                                }
+                                else
+                                    break;
+                            }
+                            // This applies when no row matched, or when the matching row held an
+                            // empty value; the connection then points at the default rules
+                            // database path.
+                            if (Operators.CompareString(RulesDbAccess.ThisConnection.ConnectionString, "", false) == 0)
+                                RulesDbAccess.ThisConnection.ConnectionString = "DRIVER={Advance ODBC Driver};UID=;PWD=;DBQ=C:\\Documents and Settings\\All Users\\Application Data\\Graitec\\AdvanceSteel\\2009\\Steel\\Data\\AstorRules.mdb";
+                            fileStream.Close();
+                        }
+                    }
+                    // Broken and Closed both lead to Open, so every caller gets an open
+                    // connection; a connection that is already open is returned as it is and
+                    // shared by all callers.
+                    if ((RulesDbAccess.ThisConnection.State == ConnectionState.Broken | RulesDbAccess.ThisConnection.State == ConnectionState.Closed))
+                        RulesDbAccess.ThisConnection.Open();
+                    return RulesDbAccess.ThisConnection;
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    Exception exception = ex;
+                    throw exception;
+                }
+            }
+        }
+
+        internal static DataColumnCollection GetColumns(string TableName)
+        {
+            DataColumnCollection dataColumnCollection = null;
+            try
+            {
+                OdbcConnection connection = RulesDbAccess.Connection;
+                // The table name is quoted by the driver's rules, so names with spaces or reserved
+                // words can still be queried.
+                string selectCommandText = "SELECT * FROM " + new OdbcCommandBuilder().QuoteIdentifier(TableName, connection);
+                OdbcDataAdapter odbcDataAdapter = new OdbcDataAdapter(selectCommandText, connection);
+                DataSet dataSet = new DataSet();
+                odbcDataAdapter.Fill(dataSet);
+                // Null is returned when the query yields no table.
+                if (dataSet.Tables.Count > 0)
+                    dataColumnCollection = dataSet.Tables[0].Columns;
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception exception = ex;
+                throw exception;
+            }
+            return dataColumnCollection;
+        }
+    }
+}
