@@ -1,0 +1,12 @@
+namespace ZenlaDex
+{
+    /// <summary>
+    /// The button of an ASMessageBox that was pressed.
+    /// </summary>
+    public enum ASMessageBoxResults
+    {
+        Button1,
+        Button2,
+        Button3
+    }
+}
