@@ -1,0 +1,10 @@
+namespace Host
+{
+    internal static partial class Program
+    {
+        static partial void RegisterModules()
+        {
+            Jobs["cui"] = CuiJob;
+        }
+    }
+}
