@@ -5,6 +5,7 @@ namespace Host
         static partial void RegisterModules()
         {
             Jobs["cui"] = CuiJob;
+            Jobs["rulesdb"] = RulesDbJob;
         }
     }
 }
