@@ -6,6 +6,7 @@ namespace Host
         {
             Jobs["cui"] = CuiJob;
             Jobs["rulesdb"] = RulesDbJob;
+            Jobs["metsec"] = MetsecJob;
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using AstSTEELAUTOMATIONLib;
+using DSCGEOMCOMLib;
 using Microsoft.Win32;
 
 namespace Host
@@ -26,6 +28,42 @@ namespace Host
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { Arg(args, 1, "EavesBraceData") });
             foreach (DataColumn column in columns)
                 Console.WriteLine(column.ColumnName + " " + column.DataType.Name);
+        }
+    
+        // A model beam as the host hands it to a rule, Z up.
+        private static StraightBeam Beam(string section, double x1, double y1, double z1, double x2, double y2, double z2)
+        {
+            Point3d p1 = new Point3dClass(), p2 = new Point3dClass();
+            p1.Create(x1, y1, z1);
+            p2.Create(x2, y2, z2);
+            return new StraightBeamClass("Model", section, null, (IPoint3d)p1, (IPoint3d)p2, new CS3dClass());
+        }
+
+        // Loads a rule by its class GUID as the host does, hands it a joint with the inputs, runs it.
+        private static T RunRule<T>(string dll, string guid, Action<T> settings, params object[] inputs) where T : ASBaseLibrary.ASRuleBase
+        {
+            SetDataPath();
+            var rule = (T)new DotNetHelper.AstNetRuleLoader91().GetRule(Path.GetFullPath(dll), new Guid(guid));
+            var joint = new JointClass { Rule = rule };
+            foreach (object input in inputs)
+                joint.InputObjects.Add(input);
+            rule.Joint = joint;
+            settings(rule);
+            rule.CreateObjects();
+            foreach (object created in joint.CreatedObjects)
+                Console.WriteLine(created);
+            return rule;
+        }
+
+        // metsec <sType> [countersunk] [brace]
+        private static void MetsecJob(string[] args)
+        {
+            RunRule<WelleLin.MetsecSideRailAntiSag>("004_WelleLin/bin/WelleLin.dll", "429249aa-909e-431d-819b-a7b2f8e57125", rule =>
+            {
+                rule.StrutType = Arg(args, 1, "HCS");
+                rule.CounterSunkBolts = Array.IndexOf(args, "countersunk") > 0;
+                rule.EavesBraceCleat = Array.IndexOf(args, "brace") > 0;
+            }, Beam("EB 232", 0, 0, 6000, 8000, 0, 6000), Beam("HC 150", 4000, 0, 5800, 4000, 0, 5000));
         }
     }
 }

@@ -467,8 +467,7 @@ namespace WelleLin
                 // thickness, centred on the gauge-line midpoint.
                 OT_SideCS.RotateCSAroundX(1 * (Math.PI / 2));
 
-                // This role is built and its tack/clip attribute cleared, but the bolt below is
-                // created with m_BoltsRole.
+                // The web bolts get their own role, with the tack/clip attribute cleared.
                 AstSTEELAUTOMATIONLib.Role BoltsRole = ConstructionHelpers.ConstructRole(BoltsModelRoleName + "#2", AstSTEELAUTOMATIONLib.eClassType.eClassTypeBolt);
                 RoofAntiSagBase1.EnableBoltAttributes(ref BoltsRole);
 
@@ -484,7 +483,7 @@ namespace WelleLin
 
                 // Two web bolts GaugeLine2 apart, centred on the origin, so they land on the two
                 // gauge lines.
-                AstSTEELAUTOMATIONLib.Bolt EabBolt2 = ThisJoint.CreateBoltInfinitMid(m_BoltsRole, BoltsGrade, dType, 0, EavesBraceData.EavesBeamGaugeLine2, 1, 2, EavesBraceData.WebBoltsDiameter, (AstSTEELAUTOMATIONLib.ICS3d)OT_SideCS);
+                AstSTEELAUTOMATIONLib.Bolt EabBolt2 = ThisJoint.CreateBoltInfinitMid(BoltsRole, BoltsGrade, dType, 0, EavesBraceData.EavesBeamGaugeLine2, 1, 2, EavesBraceData.WebBoltsDiameter, (AstSTEELAUTOMATIONLib.ICS3d)OT_SideCS);
                 EabBolt2.AssemblyLocation = AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart;
                 EabBolt2.BoltSet = BoltsAssembly;
                 EabBolt2.SetHoleTolerance(2, true);
