@@ -7,6 +7,7 @@ namespace Host
             Jobs["cui"] = CuiJob;
             Jobs["rulesdb"] = RulesDbJob;
             Jobs["metsec"] = MetsecJob;
+            Jobs["mezzanine"] = MezzanineJob;
         }
     }
 }

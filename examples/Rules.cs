@@ -65,5 +65,15 @@ namespace Host
                 rule.EavesBraceCleat = Array.IndexOf(args, "brace") > 0;
             }, Beam("EB 232", 0, 0, 6000, 8000, 0, 6000), Beam("HC 150", 4000, 0, 5800, 4000, 0, 5000));
         }
+    
+        // mezzanine <direct|inset|oversail>: four 3000 high supports on a 3000 x 4000 grid.
+        private static void MezzanineJob(string[] args)
+        {
+            string[] guids = { "438B4D64-74D8-43BE-A9C2-62497493BD28", "5395967C-36BC-410F-AAA1-D99B1C1161ED", "1A9DF2D0-13C2-4231-BFE0-ABDC0769C26B" };
+            int kind = Array.IndexOf(new[] { "direct", "inset", "oversail" }, Arg(args, 1, "direct"));
+            RunRule<Mezzanine_Floor.MezzFloor>("011_MezzanineFloor/bin/Mezzanine_Floor.dll", guids[kind], rule => { },
+                Beam("UC 203x203x46", 0, 0, 0, 0, 0, 3000), Beam("UC 203x203x46", 3000, 0, 0, 3000, 0, 3000),
+                Beam("UC 203x203x46", 3000, 4000, 0, 3000, 4000, 3000), Beam("UC 203x203x46", 0, 4000, 0, 0, 4000, 3000));
+        }
     }
 }
