@@ -4,7 +4,7 @@ set -o pipefail
 cd "$(dirname "$0")"
 dotnet build Program.sln -v q -nologo || exit 1
 bash data/build.sh || exit 1
-export MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/tests/bin/registry"
+export MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/tests/bin/registry" HOST_DATABASES="$PWD/data/bin"
 rm -rf "$MONO_REGISTRY_PATH"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 xvfb-run -a mono "$runner" tests/bin/Tests.dll -noshadow -parallel none -noappdomain | tee tests/bin/test.log

@@ -8,6 +8,8 @@ namespace Host
             Jobs["rulesdb"] = RulesDbJob;
             Jobs["metsec"] = MetsecJob;
             Jobs["mezzanine"] = MezzanineJob;
+            Jobs["settings"] = SettingsJob;
+            Jobs["units"] = UnitsJob;
         }
     }
 }

@@ -363,3 +363,94 @@ namespace AstSTEELAUTOMATIONLib
         }
     }
 }
+
+namespace AstSTEELAUTOMATIONLib
+{
+    public interface IUnit
+    {
+        string getDisplayString(double value, int mode);
+        string getSymbol();
+        double getFactor();
+    }
+
+    /// <summary>The host's units manager: fills a unit with the factor, symbol and precision the user chose for a quantity.</summary>
+    public interface IUnitsManager
+    {
+        void getUnitOfDistance(IUnit unit);
+        void getUnitOfAngle(IUnit unit);
+        void getUnitOfWeight(IUnit unit);
+        void getUnitOfArea(IUnit unit);
+        void getUnitOfVolume(IUnit unit);
+        void getUnitOfForce(IUnit unit);
+        void getUnitOfMoment(IUnit unit);
+        void getUnitOfWeightPerDistance(IUnit unit);
+        void getUnitOfAreaPerDistance(IUnit unit);
+        void getUnitOfStress(IUnit unit);
+        void getUnitOfSectionModulus(IUnit unit);
+        void getUnitOfMomentInertia(IUnit unit);
+    }
+
+    /// <summary>Metric display units over the host's internal mm, N, kg and radians.</summary>
+    public class UnitsManagerClass : IUnitsManager
+    {
+        public readonly Dictionary<string, Tuple<double, string, int>> Units = new Dictionary<string, Tuple<double, string, int>>
+        {
+            { "Distance", Tuple.Create(1.0, "mm", 0) }, { "Angle", Tuple.Create(180 / Math.PI, "°", 1) },
+            { "Weight", Tuple.Create(1.0, "kg", 2) }, { "Area", Tuple.Create(0.01, "cm2", 2) },
+            { "Volume", Tuple.Create(0.001, "cm3", 2) }, { "Force", Tuple.Create(0.001, "kN", 2) },
+            { "Moment", Tuple.Create(1e-6, "kNm", 2) }, { "WeightPerDistance", Tuple.Create(1000.0, "kg/m", 2) },
+            { "AreaPerDistance", Tuple.Create(0.001, "m2/m", 3) }, { "Stress", Tuple.Create(1.0, "N/mm2", 1) },
+            { "SectionModulus", Tuple.Create(0.001, "cm3", 1) }, { "MomentInertia", Tuple.Create(1e-4, "cm4", 1) },
+        };
+
+        private void Fill(string quantity, IUnit unit)
+        {
+            Tuple<double, string, int> u = Units[quantity];
+            ((DSCROOTSCOMLib.UnitClass)unit).Set(u.Item1, u.Item2, u.Item3);
+        }
+
+        public void getUnitOfDistance(IUnit unit) { Fill("Distance", unit); }
+        public void getUnitOfAngle(IUnit unit) { Fill("Angle", unit); }
+        public void getUnitOfWeight(IUnit unit) { Fill("Weight", unit); }
+        public void getUnitOfArea(IUnit unit) { Fill("Area", unit); }
+        public void getUnitOfVolume(IUnit unit) { Fill("Volume", unit); }
+        public void getUnitOfForce(IUnit unit) { Fill("Force", unit); }
+        public void getUnitOfMoment(IUnit unit) { Fill("Moment", unit); }
+        public void getUnitOfWeightPerDistance(IUnit unit) { Fill("WeightPerDistance", unit); }
+        public void getUnitOfAreaPerDistance(IUnit unit) { Fill("AreaPerDistance", unit); }
+        public void getUnitOfStress(IUnit unit) { Fill("Stress", unit); }
+        public void getUnitOfSectionModulus(IUnit unit) { Fill("SectionModulus", unit); }
+        public void getUnitOfMomentInertia(IUnit unit) { Fill("MomentInertia", unit); }
+    }
+
+    public interface IStressModuleJoint
+    {
+        object GetJointNSAModuleSpecificData(INodeStressAppModule module, string name);
+        void SetJointNSAModuleSpecificData(INodeStressAppModule module, object value, string name);
+    }
+
+    public interface StressModuleJoint : IStressModuleJoint { }
+
+    /// <summary>A joint that keeps each design module's named values; a missing value reads as null.</summary>
+    public class StressModuleJointClass : StressModuleJoint
+    {
+        public readonly Dictionary<string, object> Data = new Dictionary<string, object>();
+        public object GetJointNSAModuleSpecificData(INodeStressAppModule module, string name) { object value; Data.TryGetValue(name, out value); return value; }
+        public void SetJointNSAModuleSpecificData(INodeStressAppModule module, object value, string name) { Data[name] = value; }
+    }
+
+    public interface INodeStressAppModule
+    {
+        StressModuleJoint Joint { get; }
+    }
+
+}
+
+namespace AstSTEELAUTOMATIONLib
+{
+    /// <summary>A joint design module as the host holds it: its joint.</summary>
+    public class NodeStressAppModuleClass : INodeStressAppModule
+    {
+        public StressModuleJoint Joint { get; set; }
+    }
+}

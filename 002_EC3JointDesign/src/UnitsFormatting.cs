@@ -68,7 +68,7 @@ namespace EC3JointDesign
                 {
                     strValue = UnitsManager.GetDisplayString(UnitType.kForce, (double)arg);
                 }
-                else if (format.StartsWith("Moment"))
+                else if (format.StartsWith("Moment") && !format.StartsWith("MomentInertia"))
                 {
                     strValue = UnitsManager.GetDisplayString(UnitType.kMoment, (double)arg);
                 }
@@ -88,7 +88,7 @@ namespace EC3JointDesign
                 {
                     strValue = UnitsManager.GetDisplayString(UnitType.kSectionModulus, (double)arg);
                 }
-                else if (format.StartsWith("kMomentInertia"))
+                else if (format.StartsWith("MomentInertia"))
                 {
                     strValue = UnitsManager.GetDisplayString(UnitType.kMomentInertia, (double)arg);
                 }

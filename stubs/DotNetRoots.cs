@@ -1,0 +1,37 @@
+// Stand-in for the host's .NET roots library (DotNetRoots): reads the host's databases, each a
+// SQLite file in one folder, the environment variable HOST_DATABASES (default data/bin).
+using System;
+using System.Data.Odbc;
+using System.IO;
+
+namespace DotNetRoots
+{
+    public static class DataSources
+    {
+        public static string Folder
+        {
+            get { return Environment.GetEnvironmentVariable("HOST_DATABASES") ?? "data/bin"; }
+        }
+
+        public static OdbcConnection Open(string database)
+        {
+            var connection = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(Folder, database + ".db"));
+            connection.Open();
+            return connection;
+        }
+    }
+
+    public static class DbUtils
+    {
+        /// <summary>The text of a prompt of the host's prompt database, or "" when it has none.</summary>
+        public static string getUPSPrompt(long number)
+        {
+            using (OdbcConnection connection = DataSources.Open("Prompts"))
+            using (var command = new OdbcCommand("SELECT Text FROM Prompts WHERE Number = ?", connection))
+            {
+                command.Parameters.AddWithValue("Number", number);
+                return Convert.ToString(command.ExecuteScalar());
+            }
+        }
+    }
+}
