@@ -10,6 +10,8 @@ namespace Host
             Jobs["mezzanine"] = MezzanineJob;
             Jobs["settings"] = SettingsJob;
             Jobs["units"] = UnitsJob;
+            Jobs["roofpage"] = RoofPageJob;
+            Jobs["siderail"] = SideRailJob;
         }
     }
 }

@@ -75,5 +75,38 @@ namespace Host
                 Beam("UC 203x203x46", 0, 0, 0, 0, 0, 3000), Beam("UC 203x203x46", 3000, 0, 0, 3000, 0, 3000),
                 Beam("UC 203x203x46", 3000, 4000, 0, 3000, 4000, 3000), Beam("UC 203x203x46", 0, 4000, 0, 0, 4000, 3000));
         }
+    
+        // roofpage [seconds]: the diagonal brace page of a roof rule with four purlins 1500 apart.
+        private static void RoofPageJob(string[] args)
+        {
+            var rule = new BelraLix.ZenreNiaRoofAntiSag();
+            var joint = new JointClass { Rule = rule };
+            for (int i = 0; i < 4; i++)
+                joint.InputObjects.Add(Beam("SR 142", 0, 1500 * i, 6000, 6000, 1500 * i, 6000));
+            rule.Joint = joint;
+            var page = new BelraLix.ZenreNiaRoofDiagonalPage();
+            page.CurrentRule = rule;
+            page.Shown += (s, e) =>
+            {
+                var levels = (ASBaseLibrary.DiagonalBraceLevelList)page.Controls["DbPurlinLevelsList"];
+                levels.ListVisible = true;
+                levels.Levels = "1,3";
+                levels.ListVisible = false;
+                Console.WriteLine("levels " + rule.DiagonalBracePurlinLevels + ", saves " + joint.Saves + ", rebuilds " + joint.Rebuilds);
+                foreach (object created in joint.CreatedObjects)
+                    Console.WriteLine(created);
+                if (args.Length > 1)
+                    new System.Windows.Forms.Timer { Interval = int.Parse(args[1]) * 1000, Enabled = true }.Tick += (t, a) => page.Close();
+            };
+            System.Windows.Forms.Application.Run(page);
+        }
+
+        // siderail [flange check distance]: three side rails 1800 apart up a wall.
+        private static void SideRailJob(string[] args)
+        {
+            RunRule<BelraLix.ZenreNiaSideRailAntiSagNew>("006_BelraLix/bin/BelraLix.dll", "6A0D2E91-4B7C-4F35-8C21-9E3B5D7A1F04",
+                rule => rule.FlangeCheckDistance = double.Parse(Arg(args, 1, "50")),
+                Beam("SR 142", 0, 0, 1000, 6000, 0, 1000), Beam("SR 142", 0, 0, 2800, 6000, 0, 2800), Beam("SR 142", 0, 0, 4600, 6000, 0, 4600));
+        }
     }
 }
