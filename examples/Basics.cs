@@ -8,16 +8,6 @@ namespace Host
     // 009 ZenlaDex and 005 DotNetHelper.
     internal static partial class Program
     {
-        static partial void Register()
-        {
-            Jobs["messagebox"] = MessageBoxJob;
-            Jobs["getrule"] = GetRuleJob;
-            Jobs["addins"] = AddinsJob;
-            RegisterModules();
-        }
-
-        static partial void RegisterModules();
-
         // messagebox <text> <title> <b1> [b2] [b3]
         private static void MessageBoxJob(string[] args)
         {

@@ -2,8 +2,11 @@ namespace Host
 {
     internal static partial class Program
     {
-        static partial void RegisterModules()
+        static partial void Register()
         {
+            Jobs["messagebox"] = MessageBoxJob;
+            Jobs["getrule"] = GetRuleJob;
+            Jobs["addins"] = AddinsJob;
             Jobs["cui"] = CuiJob;
             Jobs["rulesdb"] = RulesDbJob;
             Jobs["metsec"] = MetsecJob;

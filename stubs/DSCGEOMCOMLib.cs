@@ -125,7 +125,6 @@ namespace DSCGEOMCOMLib
         void SetFromAxes(Point3d origin, Vector3d xAxis, Vector3d yAxis, Vector3d zAxis);
         void RotateCSAroundX(double angle);
         void RotateCSAroundY(double angle);
-        void RotateCSAroundZ(double angle);
         void TranslateCS(Vector3d v);
         Point3d ToWorld(double x, double y, double z);
     }
@@ -155,10 +154,9 @@ namespace DSCGEOMCOMLib
             m_Z = Vector3dClass.Sum(zAxis, 1, zAxis, 0);
         }
 
-        // Turning about X takes Y towards Z; about Y takes Z towards X; about Z takes X towards Y.
+        // Turning about X takes Y towards Z; about Y takes Z towards X.
         public void RotateCSAroundX(double angle) { Rotate(ref m_Y, ref m_Z, angle); }
         public void RotateCSAroundY(double angle) { Rotate(ref m_Z, ref m_X, angle); }
-        public void RotateCSAroundZ(double angle) { Rotate(ref m_X, ref m_Y, angle); }
 
         private static void Rotate(ref Vector3dClass a, ref Vector3dClass b, double angle)
         {
