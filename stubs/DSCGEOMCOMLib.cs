@@ -40,6 +40,8 @@ namespace DSCGEOMCOMLib
             return v;
         }
 
+        internal static Vector3dClass Copy(Vector3d v) { return Of(v.x, v.y, v.z); }
+
         internal static double Dot(Vector3d a, Vector3d b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 
         // a * fa + b * fb
@@ -76,8 +78,8 @@ namespace DSCGEOMCOMLib
         public void orthoProject(plane p)
         {
             Vector3d n = p.Normal;
-            double t = (Vector3dClass.Dot(n, Vector3dClass.Of(x, y, z)) - Vector3dClass.Dot(n, Vector3dClass.Of(p.Origin.x, p.Origin.y, p.Origin.z))) / Vector3dClass.Dot(n, n);
-            Add(Vector3dClass.Sum(n, -t, n, 0));
+            double t = Vector3dClass.Dot(n, Vector3dClass.Of(x - p.Origin.x, y - p.Origin.y, z - p.Origin.z)) / Vector3dClass.Dot(n, n);
+            Add(Vector3dClass.Of(-t * n.x, -t * n.y, -t * n.z));
         }
 
         public double DistanceTo(Point3d p)
@@ -140,18 +142,18 @@ namespace DSCGEOMCOMLib
             set { m_Origin.setFrom(value); }
         }
 
-        public Vector3d XAxis { get { return Vector3dClass.Sum(m_X, 1, m_X, 0); } }
-        public Vector3d YAxis { get { return Vector3dClass.Sum(m_Y, 1, m_Y, 0); } }
-        public Vector3d ZAxis { get { return Vector3dClass.Sum(m_Z, 1, m_Z, 0); } }
+        public Vector3d XAxis { get { return Vector3dClass.Copy(m_X); } }
+        public Vector3d YAxis { get { return Vector3dClass.Copy(m_Y); } }
+        public Vector3d ZAxis { get { return Vector3dClass.Copy(m_Z); } }
 
         public void setFrom(CS3d cs) { SetFromAxes(cs.Origin, cs.XAxis, cs.YAxis, cs.ZAxis); }
 
         public void SetFromAxes(Point3d origin, Vector3d xAxis, Vector3d yAxis, Vector3d zAxis)
         {
             m_Origin.setFrom(origin);
-            m_X = Vector3dClass.Sum(xAxis, 1, xAxis, 0);
-            m_Y = Vector3dClass.Sum(yAxis, 1, yAxis, 0);
-            m_Z = Vector3dClass.Sum(zAxis, 1, zAxis, 0);
+            m_X = Vector3dClass.Copy(xAxis);
+            m_Y = Vector3dClass.Copy(yAxis);
+            m_Z = Vector3dClass.Copy(zAxis);
         }
 
         // Turning about X takes Y towards Z; about Y takes Z towards X.
@@ -171,7 +173,7 @@ namespace DSCGEOMCOMLib
         {
             Point3dClass p = Point3dClass.Of(m_Origin.x, m_Origin.y, m_Origin.z);
             p.Add(Vector3dClass.Sum(m_X, x, m_Y, y));
-            p.Add(Vector3dClass.Sum(m_Z, z, m_Z, 0));
+            p.Add(Vector3dClass.Of(m_Z.x * z, m_Z.y * z, m_Z.z * z));
             return p;
         }
 

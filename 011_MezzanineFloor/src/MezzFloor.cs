@@ -36,8 +36,9 @@ namespace Mezzanine_Floor
             Point3d[] tops = new Point3d[4];
             for (int i = 0; i < 4; i++)
                 tops[i] = (Point3d)((StraightBeam)Joint.InputObjects.get_Item(i)).SysEnd;
-            double mainHeight = new ProfTypeClass(MainBeamSection).getGeometricalData(eProfCommonData.eProfHeight);
-            double mainWidth = new ProfTypeClass(MainBeamSection).getGeometricalData(eProfCommonData.eProfWidth);
+            ProfType mainProfile = new ProfTypeClass(MainBeamSection);
+            double mainHeight = mainProfile.getGeometricalData(eProfCommonData.eProfHeight);
+            double mainWidth = mainProfile.getGeometricalData(eProfCommonData.eProfWidth);
             double joistHeight = new ProfTypeClass(JoistSection).getGeometricalData(eProfCommonData.eProfHeight);
             Role mainRole = ConstructionHelpers.ConstructRole("Main beam", eClassType.eClassTypeStraightBeam);
             Role joistRole = ConstructionHelpers.ConstructRole("Joist", eClassType.eClassTypeStraightBeam);
