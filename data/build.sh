@@ -7,3 +7,5 @@ for f in *.sql; do
   rm -f "bin/${f%.sql}.db"
   sqlite3 "bin/${f%.sql}.db" < "$f" || exit 1
 done
+# The rules database also where the host's install keeps it under its data folder.
+mkdir -p Steel/Data && ln -sf ../../bin/AstorRules.db Steel/Data/AstorRules.mdb

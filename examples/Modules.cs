@@ -15,6 +15,7 @@ namespace Host
             Jobs["units"] = UnitsJob;
             Jobs["roofpage"] = RoofPageJob;
             Jobs["siderail"] = SideRailJob;
+            Jobs["autoconnection"] = AutoConnectionJob;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Host
     internal static partial class Program
     {
         // The host's install key that RulesDbAccess reads DataPath from.
-        private const string EnvironmentKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Graitec\AdvanceSteel\2009\Environment";
+        private const string EnvironmentKey = @"HKEY_LOCAL_MACHINE\Software\Welvidex\AdvanceSteel\2009\Environment";
 
         private static void SetDataPath()
         {

@@ -13,6 +13,7 @@ namespace AstSTEELAUTOMATIONLib
     public interface IVector3d { }
     public interface ICS3d { }
     public interface IAstObject { }
+    public interface AutoConnectionConfigEvents { }
     public interface IPoint3dArray { }
 
     public enum eClassType { eClassTypeStraightBeam, eClassTypeBoltHolePattern, eClassTypeBolt }

@@ -34,4 +34,21 @@ namespace DotNetRoots
             }
         }
     }
+
+    namespace DSCAutomation
+    {
+        /// <summary>The host's database session: where new user keys of the rules tables start.</summary>
+        public static class dbReaderUtility
+        {
+            public static int ODBCNewValueStart = 100000;
+            public static bool isDeveloper = false;
+            public static int RangeStart = 0;
+            public static int RangeEnd = 0;
+
+            /// <summary>The stand-in holds no open database, so there is nothing to reopen.</summary>
+            public static void reopenDatabase()
+            {
+            }
+        }
+    }
 }

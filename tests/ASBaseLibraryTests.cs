@@ -11,7 +11,7 @@ namespace Tests
     /// <summary>The repository's data folder and the host's registry, as the tests set them.</summary>
     internal static class HostData
     {
-        public const string EnvironmentKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Graitec\AdvanceSteel\2009\Environment";
+        public const string EnvironmentKey = @"HKEY_LOCAL_MACHINE\Software\Welvidex\AdvanceSteel\2009\Environment";
 
         public static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(HostData).Assembly.Location), "..", ".."));
 

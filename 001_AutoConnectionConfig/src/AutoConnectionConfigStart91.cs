@@ -25,7 +25,7 @@ namespace AutoConnectionConfig
         {
             // The database is reopened before the form is built, so the form starts from a fresh
             // connection.
-            DotNetRoots.dbReaderUtility.reopenDatabase();
+            DotNetRoots.DSCAutomation.dbReaderUtility.reopenDatabase();
             MainForm dlg = new MainForm();
             dlg.DwgFullPathName = DwgFullPathName;
             dlg.KernelEvents = m_KernelEvents;
@@ -34,6 +34,7 @@ namespace AutoConnectionConfig
             // application.
             w.AssignHandle(new IntPtr(parentHWND));
             dlg.ShowDialog(w);
+            w.ReleaseHandle();
             // ShowDialog blocks until the dialog closes, so ExitStatus holds the result the user
             // chose.
             m_ExitStatus = dlg.ExitStatus;

@@ -22,7 +22,7 @@ namespace ASBaseLibrary
                         RulesDbAccess.ThisConnection = new OdbcConnection();
                         bool flag1 = false;
                         flag1 = true;
-                        string str = Conversions.ToString(MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Graitec\\AdvanceSteel\\2009\\Environment", "DataPath", null));
+                        string str = Conversions.ToString(MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\Software\\Welvidex\\AdvanceSteel\\2009\\Environment", "DataPath", null));
                         // A missing registry value converts to an empty string, so it takes the
                         // same default folder as an empty one.
                         if (Operators.CompareString(str, "", false) == 0)
