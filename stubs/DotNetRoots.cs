@@ -6,8 +6,25 @@ using System.IO;
 
 namespace DotNetRoots
 {
+    /// <summary>The host's data sources.</summary>
+    public enum eDataSources { kBOMTemplates, kModelExtract, kErrorMessages, kConfigurator, kAssemblyMarks, kSystem, kLogDescription }
+
     public static class DataSources
     {
+        // The project database that the host registered (DSCROOTSCOMLib.Project.registProject).
+        internal static string ProjectDatabase;
+
+        /// <summary>
+        /// The ODBC connection string of a data source: its file &lt;Folder&gt;/&lt;name without k&gt;.db, the
+        /// registered project's file for kModelExtract; "" when that file does not exist.
+        /// </summary>
+        public static string getDBConnectionString(eDataSources source)
+        {
+            string file = source == eDataSources.kModelExtract && ProjectDatabase != null
+                ? ProjectDatabase : Path.Combine(Folder, source.ToString().Substring(1) + ".db");
+            return File.Exists(file) ? "Driver=SQLite3;Database=" + file : "";
+        }
+
         public static string Folder
         {
             get { return Environment.GetEnvironmentVariable("HOST_DATABASES") ?? "data/bin"; }
@@ -18,6 +35,15 @@ namespace DotNetRoots
             var connection = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(Folder, database + ".db"));
             connection.Open();
             return connection;
+        }
+    }
+
+    public static class ProfileTypeClass
+    {
+        /// <summary>The stand-in has no profile catalogue of its own: every section's class is unknown ("").</summary>
+        public static string getClass(string sectionName)
+        {
+            return "";
         }
     }
 

@@ -491,7 +491,8 @@ namespace AstBomReport
             {
                 // do nothing - transfrom is completed with error
             }
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(xslu);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(xslu))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(xslu);
             return resultFilePath;
         }
 
@@ -2756,8 +2757,10 @@ namespace AstBomReport
                 if (disposing)
                 {
                     rpt.Dispose();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ModelExtract);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Template);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ModelExtract))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ModelExtract);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_Template))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Template);
                 }
             }
             this.disposed = true;
