@@ -1318,7 +1318,7 @@ namespace AstBomReport
                 m_BomTemplate.getTemplate().Key = -1;
                 m_BomTemplate.getTemplate().Data = -1;
                 m_BomTemplate.getTemplate().PageFooter = -1;
-                m_BomTemplate.getTemplate().PageFooter = -1;
+                m_BomTemplate.getTemplate().PageHeader = -1;
                 m_BomTemplate.getTemplate().ReportFooter = -1;
                 m_BomTemplate.getTemplate().ReportHeader = -1;
                 m_BomTemplate.getTemplate().sRunName = dlg.getTemplateName();
