@@ -9,4 +9,4 @@ CREATE TABLE ReportTemplates ([Key] INTEGER PRIMARY KEY, RunName TEXT COLLATE NO
 INSERT INTO ReportCategories VALUES (1, 'Lists'), (2, 'DSTV'), (3, 'Drawing');
 INSERT INTO ReportTypes VALUES (1, 'Parts lists', 1);
 CREATE TABLE TemplateMapping ([Key] INTEGER PRIMARY KEY, RunName TEXT, Kernel TEXT);
-INSERT INTO TemplateMapping VALUES (1, '#Position', 'IPNum');
+INSERT INTO TemplateMapping VALUES (1, '#Position', '%IPNum/%IName');

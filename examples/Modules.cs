@@ -16,6 +16,10 @@ namespace Host
             Jobs["roofpage"] = RoofPageJob;
             Jobs["siderail"] = SideRailJob;
             Jobs["autoconnection"] = AutoConnectionJob;
+            Jobs["bom"] = BomJob;
+            Jobs["bompreview"] = BomPreviewJob;
+            Jobs["bomdesign"] = BomDesignJob;
+            Jobs["bomtemplates"] = BomTemplatesJob;
         }
     }
 }

@@ -114,7 +114,7 @@ namespace DSCROOTSCOMLib
         private readonly LocationAccess m_Access = new LocationAccess(() => ReportTables.Project);
 
         /// <summary>Makes the project database at this path the one kModelExtract reaches.</summary>
-        public void registProject(string path) { DataSources.ProjectDatabase = path; }
+        public void registProject(string path) { DataSources.ProjectDatabase = path.Replace('\\', '/'); }
         public void reopenDatabase() { }
 
         public void getTemplateByKey(int key, Template template) { m_Access.getTemplateByKey(ref key, template); }

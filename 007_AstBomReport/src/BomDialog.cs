@@ -24,8 +24,8 @@ namespace AstBomReport
             m_Rows.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             m_Rows.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-            btnOk.Text = BomDbAccess.getPrompt(27001, "OK");
-            btnCancel.Text = BomDbAccess.getPrompt(27002, "Cancel");
+            btnOk.Text = "OK";
+            btnCancel.Text = "Cancel";
             btnCancel.DialogResult = DialogResult.Cancel;
             btnOk.Click += (s, e) => { if (Accept()) { DialogResult = DialogResult.OK; Close(); } };
             buttons.Controls.Add(btnCancel);

@@ -68,10 +68,19 @@ namespace AstBomReport
         public ArrayList getItems() { return childItems; }
         public ArrayList getGroups() { return childGroups; }
 
+        /// <summary>The rows' quantities; a kind's group of a flat list counts them in the whole model.</summary>
         public virtual void calculateQuantitiesForItems()
         {
             foreach (BomLogicItem item in childItems)
+            {
                 item.calculateQuantities();
+                if (m_nType == LogicGroupType.kCategory)
+                {
+                    item.m_nExplicitQuantity *= item.m_nMainPartQuantity;
+                    item.m_nQuantity *= item.m_nMainPartQuantity;
+                    item.getItem().m_bQuantityIsUsedAsSPQuantInModel = true;
+                }
+            }
             foreach (BomLogicGroup group in childGroups)
                 group.calculateQuantitiesForItems();
         }

@@ -91,11 +91,15 @@ namespace AstBomReport
                         Keep(detail, null);
             }
 
-            // Equal parts become one row each.
-            BomItem[] items = m_Items.ToArray();
-            foreach (BomItem item in items)
-                if (!item.bInVis && !item.IsBolt)
-                    item.AddAllEqualParts(ref items);
+            // Equal parts of a main part become one row; rows of several main parts are merged
+            // once their quantities are known (BomLogicGroup.groupIdenticalChildren).
+            foreach (BomMainPart mainPart in mainParts)
+            {
+                BomItem[] items = m_Items.FindAll(i => i.MainPart == mainPart && !i.IsBolt).ToArray();
+                foreach (BomItem item in items)
+                    if (!item.bInVis)
+                        item.AddAllEqualParts(ref items);
+            }
             m_Items.RemoveAll(i => i.bInVis);
         }
 

@@ -882,7 +882,7 @@ namespace AstBomReport
                 // Widths are set from the gaps between neighbouring column edges. Positions are in
                 // inches and the spreadsheet uses twips, which are 1440 per inch. For example,
                 // edges at 0.5 and 1.75 give 1800.
-                for (int i = 0; i < m_colsPositions.Length - 2; i++)
+                for (int i = 0; i < m_colsPositions.Length - 1; i++)
                 {
                     int width = (int)(1440*(m_colsPositions[i + 1] - m_colsPositions[i]));
                     m_sbExcel.Sheets[0].Columns((short)i).Width = width;

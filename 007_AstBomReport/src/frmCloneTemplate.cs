@@ -9,10 +9,10 @@ namespace AstBomReport
         private readonly ComboBox cmbLocation;
 
         public frmCloneTemplate(string defaultName, bool dscMode)
-            : base(BomDbAccess.getPrompt(27093, "Copy template"))
+            : base("Copy template")
         {
-            txtName = AddRow(BomDbAccess.getPrompt(27091, "Name"), new TextBox { Text = defaultName });
-            cmbLocation = AddRow(BomDbAccess.getPrompt(27094, "Location"), new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+            txtName = AddRow("Name", new TextBox { Text = defaultName });
+            cmbLocation = AddRow("Location", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             if (dscMode)
                 cmbLocation.Items.Add(eReportLocation.kAdvance);
             cmbLocation.Items.Add(eReportLocation.kUser);
@@ -28,7 +28,7 @@ namespace AstBomReport
         {
             if (getTemplateName().Length == 0 || BomDbAccess.templateNameExists(getDestinationDSN(), getTemplateName()) != -1)
             {
-                Refuse(BomDbAccess.getPrompt(27092, "A template of that name exists already."));
+                Refuse("A template of that name exists already.");
                 return false;
             }
             return true;

@@ -22,8 +22,8 @@ namespace AstBomReport
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
             grid.RowHeadersVisible = false;
-            grid.Columns.Add("Name", BomDbAccess.getPrompt(27187, "Name"));
-            grid.Columns.Add("Value", BomDbAccess.getPrompt(27188, "Value"));
+            grid.Columns.Add("Name", "Name");
+            grid.Columns.Add("Value", "Value");
             grid.Columns[0].ReadOnly = true;
             grid.Columns[0].Width = 160;
             grid.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

@@ -11,13 +11,13 @@ namespace AstBomReport
         private frmViewerForm m_ParentFrm;
 
         public frmExport()
-            : base(BomDbAccess.getPrompt(27111, "Export"))
+            : base("Export")
         {
-            cmbFormat = AddRow(BomDbAccess.getPrompt(27103, "Format"), new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+            cmbFormat = AddRow("Format", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             cmbFormat.Items.AddRange(new object[] { "html", "txt", "xls" });
             cmbFormat.SelectedIndex = 0;
             cmbFormat.SelectedIndexChanged += (s, e) => txtFile.Text = Path.ChangeExtension(txtFile.Text, (string)cmbFormat.SelectedItem);
-            txtFile = AddRow(BomDbAccess.getPrompt(27096, "File"), new TextBox());
+            txtFile = AddRow("File", new TextBox());
         }
 
         public frmViewerForm ParentFrm

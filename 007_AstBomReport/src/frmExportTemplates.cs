@@ -16,9 +16,9 @@ namespace AstBomReport
         private readonly List<KeyValuePair<eReportLocation, int>> m_Templates = new List<KeyValuePair<eReportLocation, int>>();
 
         public frmExportTemplates(string modelDir, string modelName, TreeNodeCollection nodes, string licence)
-            : base(BomDbAccess.getPrompt(27108, "Export templates"))
+            : base("Export templates")
         {
-            lstTemplates = AddRow(BomDbAccess.getPrompt(27109, "Templates"), new CheckedListBox { Height = 150, CheckOnClick = true });
+            lstTemplates = AddRow("Templates", new CheckedListBox { Height = 150, CheckOnClick = true });
             foreach (TreeNode location in nodes)
                 foreach (TreeNode category in location.Nodes)
                     foreach (TreeNode type in category.Nodes)
@@ -33,7 +33,7 @@ namespace AstBomReport
             string folder = Properties.Settings.Default.PathExport;
             if (string.IsNullOrEmpty(folder))
                 folder = string.IsNullOrEmpty(modelDir) ? Path.GetTempPath() : modelDir;
-            txtFile = AddRow(BomDbAccess.getPrompt(27096, "File"), new TextBox { Text = Path.Combine(folder, "Templates.xml") });
+            txtFile = AddRow("File", new TextBox { Text = Path.Combine(folder, "Templates.xml") });
         }
 
         protected override bool Accept()

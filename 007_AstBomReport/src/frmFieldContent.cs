@@ -12,16 +12,16 @@ namespace AstBomReport
         private DataRowCollection m_Tokens;
 
         public frmFieldContent(bool headerFooter, fieldContentStruct content, bool readOnly)
-            : base(BomDbAccess.getPrompt(27100, "Field content"))
+            : base("Field content")
         {
             m_Field = content;
             BomDbAccess.LoadTokensFromAstorProject(headerFooter ? eTokenType.kTxtHeader : eTokenType.kTxtDetail, ref m_Tokens);
-            cmbToken = AddRow(BomDbAccess.getPrompt(27101, "Token"), new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = !readOnly });
+            cmbToken = AddRow("Token", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = !readOnly });
             foreach (DataRow row in m_Tokens)
                 cmbToken.Items.Add(row["RunName"].ToString());
             cmbToken.SelectedItem = BomDbAccess.GetTokenDisplayString(content.m_DataField, ref m_Tokens);
-            txtText = AddRow(BomDbAccess.getPrompt(27102, "Text"), new TextBox { Text = content.m_Text, ReadOnly = readOnly || !content.m_bIsTextBox });
-            cmbFormat = AddRow(BomDbAccess.getPrompt(27103, "Format"), new ComboBox { Text = content.m_OutputFormat, Enabled = !readOnly && content.m_bIsTextBox });
+            txtText = AddRow("Text", new TextBox { Text = content.m_Text, ReadOnly = readOnly || !content.m_bIsTextBox });
+            cmbFormat = AddRow("Format", new ComboBox { Text = content.m_OutputFormat, Enabled = !readOnly && content.m_bIsTextBox });
             foreach (DataRow row in BomDbAccess.LoadTokensFormatFromAstorProject("TemplateFormatNumber"))
                 cmbFormat.Items.Add(row["OutputFormat"].ToString());
             btnOk.Enabled = !readOnly;

@@ -14,15 +14,15 @@ namespace AstBomReport
         private readonly XmlNodeList m_Templates;
 
         public frmImportTemplates(string path, bool dscMode, string licence)
-            : base(BomDbAccess.getPrompt(27110, "Import templates"))
+            : base("Import templates")
         {
             XmlDocument document = new XmlDocument();
             document.Load(path);
             m_Templates = document.SelectNodes("/BomTemplates/Template");
-            lstTemplates = AddRow(BomDbAccess.getPrompt(27109, "Templates"), new CheckedListBox { Height = 150, CheckOnClick = true });
+            lstTemplates = AddRow("Templates", new CheckedListBox { Height = 150, CheckOnClick = true });
             foreach (XmlElement template in m_Templates)
                 lstTemplates.Items.Add(template.GetAttribute("name"), true);
-            cmbLocation = AddRow(BomDbAccess.getPrompt(27094, "Location"), new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+            cmbLocation = AddRow("Location", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             if (dscMode)
                 cmbLocation.Items.Add(eReportLocation.kAdvance);
             cmbLocation.Items.Add(eReportLocation.kUser);

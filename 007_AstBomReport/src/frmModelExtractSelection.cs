@@ -9,10 +9,10 @@ namespace AstBomReport
         private readonly BomDbModelExtractData[] m_Extracts;
 
         public frmModelExtractSelection(string projectPath, BomDbModelExtractData[] extracts)
-            : base(BomDbAccess.getPrompt(27099, "Model extract") + " - " + projectPath)
+            : base("Model extract" + " - " + projectPath)
         {
             m_Extracts = extracts;
-            lstExtracts = AddRow(BomDbAccess.getPrompt(27099, "Model extract"), new ListBox { Height = 120 });
+            lstExtracts = AddRow("Model extract", new ListBox { Height = 120 });
             foreach (BomDbModelExtractData extract in extracts)
                 lstExtracts.Items.Add(extract.Name + "  " + extract.SelectionApplication);
             if (extracts.Length > 0)

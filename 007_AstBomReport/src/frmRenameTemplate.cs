@@ -8,11 +8,11 @@ namespace AstBomReport
         private readonly System.Windows.Forms.TextBox txtName;
 
         public frmRenameTemplate(eReportLocation location, string runName)
-            : base(BomDbAccess.getPrompt(27090, "Rename template"))
+            : base("Rename template")
         {
             m_Location = location;
             m_strOldName = runName;
-            txtName = AddRow(BomDbAccess.getPrompt(27091, "Name"), new System.Windows.Forms.TextBox { Text = runName });
+            txtName = AddRow("Name", new System.Windows.Forms.TextBox { Text = runName });
         }
 
         public string RunName { get { return txtName.Text.Trim(); } }
@@ -21,7 +21,7 @@ namespace AstBomReport
         {
             if (RunName.Length == 0 || (RunName != m_strOldName && BomDbAccess.templateNameExists(m_Location, RunName) != -1))
             {
-                Refuse(BomDbAccess.getPrompt(27092, "A template of that name exists already."));
+                Refuse("A template of that name exists already.");
                 return false;
             }
             return true;

@@ -14,16 +14,16 @@ namespace AstBomReport
         private readonly XmlDocument m_Xml = new XmlDocument();
 
         public frmReportContent(BomTemplate template)
-            : base(BomDbAccess.getPrompt(27104, "Report content"))
+            : base("Report content")
         {
             m_BomTemplate = template;
             m_Xml.LoadXml(template.getTemplate().Xml);
-            cmbType = AddRow(BomDbAccess.getPrompt(27105, "Type"), new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+            cmbType = AddRow("Type", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             for (eTemplateType type = eTemplateType.kNormal; type < eTemplateType.kDstv; type++)
                 cmbType.Items.Add(type);
             cmbType.SelectedIndex = Number("Type", 0);
-            numStartLevel = AddRow(BomDbAccess.getPrompt(27106, "Start level"), new NumericUpDown { Minimum = 1, Maximum = 3, Value = System.Math.Max(1, Number("StartLevel", 1)) });
-            lstObjects = AddRow(BomDbAccess.getPrompt(27107, "Objects"), new CheckedListBox { Height = 150, CheckOnClick = true });
+            numStartLevel = AddRow("Start level", new NumericUpDown { Minimum = 1, Maximum = 3, Value = System.Math.Max(1, Number("StartLevel", 1)) });
+            lstObjects = AddRow("Objects", new CheckedListBox { Height = 150, CheckOnClick = true });
             int visible = Number("VisibleItems", -1);
             for (eSteelObjects kind = eSteelObjects.kBeam; kind < eSteelObjects.kLast; kind++)
                 lstObjects.Items.Add(kind < (eSteelObjects)BomDbAccess.SteelObjectNames.Length ? BomDbAccess.SteelObjectNames[(int)kind] : kind.ToString(), (visible & (1 << (int)kind)) != 0);

@@ -8,9 +8,9 @@ namespace AstBomReport
         private readonly TextBox txtFile;
 
         public frmSelectXSLFile(string xslFileName, bool editable)
-            : base(BomDbAccess.getPrompt(27095, "XSL file"))
+            : base("XSL file")
         {
-            txtFile = AddRow(BomDbAccess.getPrompt(27096, "File"), new TextBox { Text = xslFileName ?? "", ReadOnly = !editable });
+            txtFile = AddRow("File", new TextBox { Text = xslFileName ?? "", ReadOnly = !editable });
             Button browse = AddRow("", new Button { Text = "...", Enabled = editable });
             browse.Click += (s, e) =>
             {

@@ -9,9 +9,9 @@ namespace AstBomReport
         private System.Data.DataRowCollection m_Tokens;
 
         public frmTemplateGrouping(string[] tokens)
-            : base(BomDbAccess.getPrompt(27097, "Grouping"))
+            : base("Grouping")
         {
-            lstTokens = AddRow(BomDbAccess.getPrompt(27098, "Group by"), new ListBox { Height = 120 });
+            lstTokens = AddRow("Group by", new ListBox { Height = 120 });
             BomDbAccess.LoadTokensFromAstorProject(eTokenType.kTxtDetail, ref m_Tokens);
             foreach (string token in tokens)
                 lstTokens.Items.Add(token);

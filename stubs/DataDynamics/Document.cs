@@ -332,11 +332,12 @@ namespace DataDynamics.SpreadBuilder
             {
                 writer.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
                 writer.WriteStartElement("Workbook", ss);
+                writer.WriteAttributeString("xmlns", "ss", null, ss);
                 writer.WriteStartElement("Styles", ss);
                 writer.WriteStartElement("Style", ss);
-                writer.WriteAttributeString("ID", ss, "b");
+                writer.WriteAttributeString("ss", "ID", ss, "b");
                 writer.WriteStartElement("Font", ss);
-                writer.WriteAttributeString("Bold", ss, "1");
+                writer.WriteAttributeString("ss", "Bold", ss, "1");
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteEndElement();
@@ -344,27 +345,27 @@ namespace DataDynamics.SpreadBuilder
                 {
                     Worksheet sheet = m_Sheets.List[s];
                     writer.WriteStartElement("Worksheet", ss);
-                    writer.WriteAttributeString("Name", ss, "Sheet" + (s + 1));
+                    writer.WriteAttributeString("ss", "Name", ss, "Sheet" + (s + 1));
                     writer.WriteStartElement("Table", ss);
                     foreach (KeyValuePair<short, Column> column in sheet.ColumnsByIndex)
                     {
                         writer.WriteStartElement("Column", ss);
-                        writer.WriteAttributeString("Index", ss, (column.Key + 1).ToString());
-                        writer.WriteAttributeString("Width", ss, (column.Value.Width / 20.0).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                        writer.WriteAttributeString("ss", "Index", ss, (column.Key + 1).ToString());
+                        writer.WriteAttributeString("ss", "Width", ss, (column.Value.Width / 20.0).ToString(System.Globalization.CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                     }
                     foreach (KeyValuePair<int, SortedDictionary<int, Cell>> row in sheet.Rows)
                     {
                         writer.WriteStartElement("Row", ss);
-                        writer.WriteAttributeString("Index", ss, (row.Key + 1).ToString());
+                        writer.WriteAttributeString("ss", "Index", ss, (row.Key + 1).ToString());
                         foreach (KeyValuePair<int, Cell> cell in row.Value)
                         {
                             writer.WriteStartElement("Cell", ss);
-                            writer.WriteAttributeString("Index", ss, (cell.Key + 1).ToString());
+                            writer.WriteAttributeString("ss", "Index", ss, (cell.Key + 1).ToString());
                             if (cell.Value.FontBold)
-                                writer.WriteAttributeString("StyleID", ss, "b");
+                                writer.WriteAttributeString("ss", "StyleID", ss, "b");
                             writer.WriteStartElement("Data", ss);
-                            writer.WriteAttributeString("Type", ss, "String");
+                            writer.WriteAttributeString("ss", "Type", ss, "String");
                             writer.WriteString(Convert.ToString(cell.Value.Value));
                             writer.WriteEndElement();
                             writer.WriteEndElement();
