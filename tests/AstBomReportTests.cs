@@ -129,6 +129,84 @@ namespace Tests
             Assert.Equal(1, pages);
         }
 
+        // Opens the designer as the host does and acts on it once it is up.
+        private int Design(int template, eReportLocation location, ref int commCode, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.OfType<frmDesignerForm>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+            int result = new AsAccess("", false).DesignBomAs(template, location, 1, m_Dir, "Hall.dwg", ref commCode);
+            timer.Dispose();
+            return result;
+        }
+
+        private static object Field(Form form, string name)
+        {
+            return form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        // A click on a toolbar button: the toolbar raises ButtonClick for it.
+        private static void Click(Form form, string toolbar, string button)
+        {
+            var bar = (ToolBar)Field(form, toolbar);
+            typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(bar, new object[] { new ToolBarButtonClickEventArgs((ToolBarButton)Field(form, button)) });
+        }
+
+        private object UserTemplates(string sql)
+        {
+            using (var connection = new OdbcConnection(DotNetRoots.DataSources.getDBConnectionString(DotNetRoots.eDataSources.kAssemblyMarks)))
+            using (var command = new OdbcCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void DesignerSavesTheChangedTemplateAndUseGivesItsPackedKey()
+        {
+            int commCode = 0;
+            Assert.Equal(0, Design(1, eReportLocation.kUser, ref commCode, form =>
+            {
+                var designer = (DataDynamics.ActiveReports.Design.Designer)Field(form, "ardMain");
+                designer.ExecuteAction(DataDynamics.ActiveReports.Design.DesignerAction.InsertGroupHeaderFooter);
+                Click(form, "tlbTemplateProp", "saveTemplate");
+                ((Button)Field(form, "btnUse")).PerformClick();
+            }));
+            Assert.Equal(1 * 16 + (int)eReportLocation.kUser, commCode);
+            Assert.Contains("Name=\"GroupHeader1\"", (string)UserTemplates("SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.[Key] = 1"));
+        }
+
+        [Fact]
+        public void CopyOfATemplateIsStoredUnderItsNewName()
+        {
+            int commCode = 0;
+            Design(1, eReportLocation.kUser, ref commCode, form =>
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    Form clone = Application.OpenForms.OfType<frmCloneTemplate>().FirstOrDefault();
+                    if (clone == null || !clone.Visible) return;
+                    timer.Stop();
+                    clone.AcceptButton.PerformClick();
+                };
+                timer.Start();
+                Click(form, "tlbTemplateProp", "copyTemplate");
+                timer.Dispose();
+                form.Close();
+            });
+            Assert.Equal(2L, Convert.ToInt64(UserTemplates("SELECT [Key] FROM ReportTemplates WHERE RunName = 'Copy of My parts list'")));
+            Assert.Equal(1L, Convert.ToInt64(UserTemplates("SELECT [Key] FROM ReportTemplates WHERE RunName = 'My parts list'")));
+        }
+
         [Fact]
         public void VerifyFindsANewTemplateWithoutItsOldOne()
         {
