@@ -161,7 +161,12 @@ namespace Tests
 
         private object UserTemplates(string sql)
         {
-            using (var connection = new OdbcConnection(DotNetRoots.DataSources.getDBConnectionString(DotNetRoots.eDataSources.kAssemblyMarks)))
+            return Scalar(DotNetRoots.eDataSources.kAssemblyMarks, sql);
+        }
+
+        private static object Scalar(DotNetRoots.eDataSources source, string sql)
+        {
+            using (var connection = new OdbcConnection(DotNetRoots.DataSources.getDBConnectionString(source)))
             using (var command = new OdbcCommand(sql, connection))
             {
                 connection.Open();
@@ -207,18 +212,113 @@ namespace Tests
             Assert.Equal(1L, Convert.ToInt64(UserTemplates("SELECT [Key] FROM ReportTemplates WHERE RunName = 'My parts list'")));
         }
 
+        // Acts once on each dialog of the given kinds that opens while the timer runs.
+        private static Timer OnDialogs(params Tuple<Type, Action<Form>>[] steps)
+        {
+            var done = new System.Collections.Generic.List<Form>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var step in steps)
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => step.Item1.IsInstanceOfType(f) && f.Visible && !done.Contains(f)).ToArray())
+                    {
+                        done.Add(form);
+                        step.Item2(form);
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static Tuple<Type, Action<Form>> On<T>(Action<T> act) where T : Form
+        {
+            return Tuple.Create<Type, Action<Form>>(typeof(T), f => act((T)f));
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().Select(c => c as T ?? Find<T>(c)).FirstOrDefault(c => c != null);
+        }
+
+        [Fact]
+        public void FieldContentReportContentAndSortingAreSavedInTheTemplate()
+        {
+            int commCode = 0;
+            Design(1, eReportLocation.kUser, ref commCode, form =>
+            {
+                using (OnDialogs(On<frmFieldContent>(d => { Find<ComboBox>(d).SelectedItem = "Quantity"; d.AcceptButton.PerformClick(); }),
+                                 On<frmReportContent>(d => { Find<ComboBox>(d).SelectedItem = eTemplateType.kStructuredList; d.AcceptButton.PerformClick(); }),
+                                 On<frmSorting>(d => { Find<CheckBox>(d).Checked = true; ((Button)Field(d, "btnOk")).PerformClick(); })))
+                {
+                    var designer = (DataDynamics.ActiveReports.Design.Designer)Field(form, "ardMain");
+                    var mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    // A click on the name field of the detail band selects it.
+                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, 100, 0) });
+                    Click(form, "tlbLayout", "fieldContent");
+                    Click(form, "tlbTemplateProp", "reportContent");
+                    // The detail band's title, then its context menu's sorting.
+                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, 85, 0) });
+                    form.GetType().GetMethod("onSorting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Click(form, "tlbTemplateProp", "saveTemplate");
+                }
+                form.Close();
+            });
+            string xml = (string)UserTemplates("SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.[Key] = 1");
+            Assert.Contains("Name=\"txtName\" DataField=\"IQuantity\"", xml);
+            Assert.Contains("<Type>2</Type>", xml);
+            Assert.Contains("<Sort key=\"INum\" dir=\"Down\" />", xml);
+        }
+
+        [Fact]
+        public void ExportedTemplatesImportIntoTheUserTemplates()
+        {
+            string file = Path.Combine(m_Dir, "Templates.xml");
+            int commCode = 0;
+            Design(1, eReportLocation.kUser, ref commCode, form =>
+            {
+                using (OnDialogs(On<frmExportTemplates>(d =>
+                {
+                    var list = Find<CheckedListBox>(d);
+                    list.SetItemChecked(list.Items.Cast<string>().ToList().IndexOf("Advance templates / Parts list"), true);
+                    d.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<TextBox>().Single().Text = file;
+                    d.AcceptButton.PerformClick();
+                })))
+                    Click(form, "tlbTemplateProp", "toolExport");
+                form.Close();
+            });
+            using (var import = new frmImportTemplates(file, false, ""))
+            using (OnDialogs(On<frmImportTemplates>(d => d.AcceptButton.PerformClick())))
+                Assert.Equal(DialogResult.OK, import.ShowDialog());
+            Assert.Contains("<Type>1</Type>", (string)UserTemplates("SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.RunName = 'Parts list'"));
+        }
+
+        [Fact]
+        public void DstvTagEditIsSaved()
+        {
+            // Advance templates are edited by their owner only.
+            Scalar(DotNetRoots.eDataSources.kConfigurator, "UPDATE Default_STR SET [Value] = 'DSC' WHERE [Key] = 'ODBC_OwnerKey'");
+            int commCode = 0;
+            Design(2, eReportLocation.kAdvance, ref commCode, form =>
+            {
+                var tree = (TreeView)Field(form, "ReportList");
+                TreeNode beam = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>())
+                    .SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "DSTV NC").Nodes.Cast<TreeNode>().Single(n => n.Text == "Beam");
+                tree.SelectedNode = beam.Nodes[0];
+                var grid = Find<DataGridView>((Control)Field(form, "frmDstvControl"));
+                grid.Rows[3].Cells[1].Value = "%IName %IMaterial";
+                Click(form, "tlbTemplateProp", "saveTemplate");
+                form.Close();
+            });
+            Assert.Contains("%IName %IMaterial", (string)Scalar(DotNetRoots.eDataSources.kBOMTemplates, "SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.[Key] = 2"));
+        }
+
         [Fact]
         public void VerifyFindsANewTemplateWithoutItsOldOne()
         {
             var access = new AsAccess("", false);
             access.convertOldTemplates();
             Assert.False(access.verifyReportTemplatesTableValidity());
-            using (var connection = new OdbcConnection(DotNetRoots.DataSources.getDBConnectionString(DotNetRoots.eDataSources.kBOMTemplates)))
-            using (var command = new OdbcCommand("UPDATE ReportTemplates SET Data = 99 WHERE [Key] = 1", connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE ReportTemplates SET Data = 99 WHERE [Key] = 1");
             Assert.True(access.verifyReportTemplatesTableValidity());
         }
     }
