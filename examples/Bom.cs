@@ -56,6 +56,7 @@ namespace Host
             var access = new AsAccess("", false);
             access.convertOldTemplates();
             Console.WriteLine("errors found: " + access.verifyReportTemplatesTableValidity());
+            access.DeleteDataSourceFile();
         }
     }
 }

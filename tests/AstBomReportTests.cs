@@ -313,10 +313,13 @@ namespace Tests
         }
 
         [Fact]
-        public void VerifyFindsANewTemplateWithoutItsOldOne()
+        public void OldTemplateIsConvertedAndVerifyFindsBrokenLinks()
         {
             var access = new AsAccess("", false);
             access.convertOldTemplates();
+            // Template 5 keeps its sections in sub-templates; its converted copy points back to it.
+            Assert.Contains("DataField=\"//report/header/Weight\"", (string)Scalar(DotNetRoots.eDataSources.kBOMTemplates,
+                "SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.Data = 5 AND t.ReportHeader = -1"));
             Assert.False(access.verifyReportTemplatesTableValidity());
             Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE ReportTemplates SET Data = 99 WHERE [Key] = 1");
             Assert.True(access.verifyReportTemplatesTableValidity());
