@@ -43,7 +43,7 @@ INSERT INTO TemplateDStVTag VALUES
   (1, 'Position', 'A', 20, 0, '%IPNum', 2, 1), (2, 'Quantity', 'N', 8, 0, '%IQuantity', 2, 1), (3, 'Material', 'A', 20, 0, '%IMaterial', 2, 1), (4, 'Profile', 'A', 30, 0, '%IName', 2, 1),
   (1, 'Part', 'A', 20, 0, '', 3, 1), (2, 'Quantity', 'N', 8, 0, '', 3, 0), (3, 'Note', 'A', 20, 0, '', 3, 1), (4, 'Order', 'A', 20, 0, '', 3, 1),
   (1, 'Length', 'N', 10, 2, '%ILength', 4, 0), (2, 'Width', 'N', 10, 2, '%IWidth', 4, 0), (3, 'Height', 'N', 10, 2, '%IHeight', 4, 0), (4, 'Weight', 'N', 10, 3, '%IWeight', 4, 0),
-  (1, 'Diameter', 'N', 8, 2, '%IDiameter', 5, 0), (2, 'X', 'N', 10, 2, '', 5, 0), (3, 'Y', 'N', 10, 2, '', 5, 0), (4, 'Order', 'A', 20, 0, '%IOrder', 5, 1),
+  (1, 'Position', 'A', 20, 0, '%IPNum', 5, 1), (2, 'Diameter', 'N', 8, 2, '%IDiameter', 5, 0), (3, 'Quantity', 'N', 8, 0, '%IQuantity', 5, 0), (4, 'Order', 'A', 20, 0, '%IOrder', 5, 1),
   (1, 'Note', 'A', 40, 0, '', 6, 1), (2, 'Position', 'A', 20, 0, '%IPNum', 6, 1), (3, 'Quantity', 'N', 8, 0, '%IQuantity', 6, 1), (4, 'Order', 'A', 20, 0, '%IOrder', 6, 1),
   (1, 'Part', 'A', 20, 0, '%IPNum', 7, 1), (2, 'Quantity', 'N', 8, 0, '%IQuantity', 7, 1), (3, 'Name', 'A', 30, 0, '%IName', 7, 1), (4, 'Order', 'A', 20, 0, '', 7, 1);
 CREATE TABLE ExtractExample ([Key] INTEGER PRIMARY KEY, Memo TEXT);

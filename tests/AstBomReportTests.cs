@@ -84,7 +84,7 @@ namespace Tests
         public void DstvTextHasAHeaderAndALineAPart()
         {
             AstBomStarter starter = Run(2, 2);
-            Assert.Equal(new[] { "2026-17 Hall.dwg   Hall", "1 2 S235 HEA 200", "11 6 S235 PL 10x200", "2 1 S235 IPE 300", "16.00     3" },
+            Assert.Equal(new[] { "2026-17 Hall.dwg   Hall", "1 2 S235 HEA 200", "11 6 S235 PL 10x200", "2 1 S235 IPE 300", "500000 16.00 8 3" },
                 File.ReadAllLines(Bom("Report.nc1")));
             var used = ((DSCROOTSCOMLib.UpdReqDerivedObject)starter.UpdDerivedObject).UsedObjs.Cast<DSCROOTSCOMLib.UpdReqUsedObjClass>().ToArray();
             Assert.Contains("kName", used.Single(o => o.ObjectId == "b1").Tokens);
@@ -238,6 +238,27 @@ namespace Tests
         private static T Find<T>(Control parent) where T : Control
         {
             return parent.Controls.Cast<Control>().Select(c => c as T ?? Find<T>(c)).FirstOrDefault(c => c != null);
+        }
+
+        [Fact]
+        public void RenameAndDeleteActOnTheTemplatesDatabase()
+        {
+            int commCode = 0;
+            Design(1, eReportLocation.kUser, ref commCode, form =>
+            {
+                using (OnDialogs(On<frmRenameTemplate>(d => { Find<TextBox>(d).Text = "Renamed list"; d.AcceptButton.PerformClick(); })))
+                    ((ToolStripMenuItem)Field(form, "renameToolStripMenuItem")).PerformClick();
+                Assert.Equal("Renamed list", UserTemplates("SELECT RunName FROM ReportTemplates WHERE [Key] = 1"));
+                // The question before the delete is answered yes.
+                using (OnDialogs(Tuple.Create<Type, Action<Form>>(typeof(Form), d =>
+                {
+                    Button yes = d.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick();
+                })))
+                    ((ToolStripMenuItem)Field(form, "deleteToolStripMenuItem")).PerformClick();
+                form.Close();
+            });
+            Assert.Null(UserTemplates("SELECT RunName FROM ReportTemplates WHERE [Key] = 1"));
         }
 
         [Fact]

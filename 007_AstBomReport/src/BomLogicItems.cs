@@ -69,9 +69,23 @@ namespace AstBomReport
         public override void writeDstv(ref string writer, BomLogicAttributeSet parentAttrs, ref BomUnits bomUnits, ref BomDstvTemplate _dstvTemplate)
         {
             eSteelObjects type = m_myItem.getType();
+            bool site = getType() == LogicItemType.kBoltSite;
             eDstvTemplatePart part = type == eSteelObjects.kBolt || type == eSteelObjects.kNut || type == eSteelObjects.kWasher
-                ? eDstvTemplatePart.kDstvTagS_BoltE : getType() == LogicItemType.kBoltSite ? eDstvTemplatePart.kDstvTagS_BoltS : eDstvTemplatePart.kDstvTagS_Bolt;
-            BomDstvWriter.WriteLine(this, part, ref writer, ref bomUnits, _dstvTemplate);
+                ? eDstvTemplatePart.kDstvTagS_BoltE : site ? eDstvTemplatePart.kDstvTagS_BoltS : eDstvTemplatePart.kDstvTagS_Bolt;
+            // Equal bolts share one number in every section: shop bolts from 500000, site bolts from 600000.
+            BomBoltItem bolt = (BomBoltItem)m_myItem;
+            BomDstvGlobalItemTracker.BoltData data = new BomDstvGlobalItemTracker.BoltData
+            {
+                sStandard = bolt.Standard, sSetName = bolt.SetName, dBoltLength = bolt.BoltLength, dDiameter = bolt.Diameter,
+                sExternal1 = bolt.External[0], sExternal3 = bolt.External[2],
+            };
+            long number = site ? BomDstvGlobalItemTracker.IsBoltSiteUsed(data) : BomDstvGlobalItemTracker.IsBoltUsed(data);
+            if (number == -1)
+            {
+                data.nNumber = number = site ? BomDstvGlobalItemTracker.BoltSiteNumber++ : BomDstvGlobalItemTracker.BoltNumber++;
+                if (site) BomDstvGlobalItemTracker.AddUsedBoltSite(data); else BomDstvGlobalItemTracker.AddUsedBolt(data);
+            }
+            BomDstvWriter.WriteLine(this, part, ref writer, ref bomUnits, _dstvTemplate, number.ToString());
         }
     }
 
@@ -86,7 +100,16 @@ namespace AstBomReport
 
         public override void writeDstv(ref string writer, BomLogicAttributeSet parentAttrs, ref BomUnits bomUnits, ref BomDstvTemplate _dstvTemplate)
         {
-            BomDstvWriter.WriteLine(this, eDstvTemplatePart.kDstvTagS_Other, ref writer, ref bomUnits, _dstvTemplate);
+            // Equal connectors share one number in every section, from 550000.
+            BomConnectorPatternItem connector = (BomConnectorPatternItem)m_myItem;
+            BomDstvGlobalItemTracker.ConnectorData data = new BomDstvGlobalItemTracker.ConnectorData { sStandard = connector.StandardKey, dDiameter = connector.Diameter };
+            long number = BomDstvGlobalItemTracker.IsConnectorUsed(data);
+            if (number == -1)
+            {
+                data.nNumber = number = BomDstvGlobalItemTracker.ConnectorNumber++;
+                BomDstvGlobalItemTracker.AddUsedConnector(data);
+            }
+            BomDstvWriter.WriteLine(this, eDstvTemplatePart.kDstvTagS_Other, ref writer, ref bomUnits, _dstvTemplate, number.ToString());
         }
     }
 
@@ -169,12 +192,15 @@ namespace AstBomReport
     /// <summary>One DSTV line of a row: its slot's tags, each value evaluated over the row's attributes.</summary>
     internal static class BomDstvWriter
     {
-        internal static void WriteLine(BomLogicItem item, eDstvTemplatePart part, ref string text, ref BomUnits bomUnits, BomDstvTemplate template)
+        /// <param name="number">The position number of a bolt or connector line (IPNum), or null for the part's own.</param>
+        internal static void WriteLine(BomLogicItem item, eDstvTemplatePart part, ref string text, ref BomUnits bomUnits, BomDstvTemplate template, string number = null)
         {
             item.m_nDstvItemOrder = BomDstvGlobalItemTracker.getNextOrder();
             BomLogicAttributeSet attrSet = new BomLogicAttributeSet();
             BomDbAccess.FillEmptyTokens(ref attrSet, false);
             item.fillAttributes(ref attrSet, ref bomUnits);
+            if (number != null)
+                attrSet.AddAttr("IPNum", number);
             UpdReqUsedObjData used;
             string id = item.m_myItem.Id;
             if (!BomUpdReqUsedObjDataTracker.m_ObjsInfo.TryGetValue(id, out used))
