@@ -88,6 +88,10 @@ namespace Tests
                 File.ReadAllLines(Bom("Report.nc1")));
             var used = ((DSCROOTSCOMLib.UpdReqDerivedObject)starter.UpdDerivedObject).UsedObjs.Cast<DSCROOTSCOMLib.UpdReqUsedObjClass>().ToArray();
             Assert.Contains("kName", used.Single(o => o.ObjectId == "b1").Tokens);
+            // The header line's tokens leave the detail tokens as they are.
+            System.Data.DataRowCollection tokens = null;
+            BomDbAccess.LoadTokensFromAstorProject(eTokenType.kTxtDetail, ref tokens);
+            Assert.Equal(4, tokens.Count);
         }
 
         [Fact]

@@ -457,11 +457,11 @@ namespace AstBomReport
         public static void FillEmptyTokens(ref BomLogicAttributeSet attrSet, bool bForHeader)
         {
             eTokenType _type = bForHeader ? eTokenType.kTxtHeader : eTokenType.kTxtDetail;
-            // The loaded rows are stored into m_TokensCollection through ref, even for header
-            // tokens. A header call can therefore replace the cached detail token rows.
-            LoadTokensFromAstorProject(_type, ref m_TokensCollection);
+            // The rows go to a local, so a header call leaves the cached detail token rows alone.
+            DataRowCollection tokens = null;
+            LoadTokensFromAstorProject(_type, ref tokens);
 
-            foreach (DataRow row in m_TokensCollection)
+            foreach (DataRow row in tokens)
             {
                 if ((row["DStV"] != DBNull.Value) && (row["Kernel"] != DBNull.Value) && ((int)row["DStV"] == 1))
                 {
