@@ -42,11 +42,11 @@ namespace Host
             Console.WriteLine(new AsAccess("", false).PreviewRdf(Path.GetFullPath(Arg(args, 1))));
         }
 
-        // bomdesign <template key> [location] [commCode]
+        // design <location> <template key> [commCode]
         private static void BomDesignJob(string[] args)
         {
             int commCode = int.Parse(Arg(args, 3, "0"));
-            int result = new AsAccess("", false).DesignBomAs(int.Parse(Arg(args, 1, "1")), (eReportLocation)int.Parse(Arg(args, 2, "0")), 1, BomModel(), "Hall.dwg", ref commCode);
+            int result = new AsAccess("", false).DesignBomAs(int.Parse(Arg(args, 2, "1")), (eReportLocation)int.Parse(Arg(args, 1, "0")), 1, BomModel(), "Hall.dwg", ref commCode);
             Console.WriteLine(result + " " + commCode);
         }
 

@@ -18,7 +18,7 @@ namespace Host
             Jobs["autoconnection"] = AutoConnectionJob;
             Jobs["bom"] = BomJob;
             Jobs["bompreview"] = BomPreviewJob;
-            Jobs["bomdesign"] = BomDesignJob;
+            Jobs["design"] = BomDesignJob;
             Jobs["bomtemplates"] = BomTemplatesJob;
         }
     }
