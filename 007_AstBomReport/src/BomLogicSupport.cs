@@ -22,13 +22,6 @@ namespace AstBomReport
             foreach (KeyValuePair<string, double> value in other.m_Values)
                 AddChildValue(value.Key, value.Value);
         }
-
-        public double getValue(string key)
-        {
-            double sum;
-            m_Values.TryGetValue(key, out sum);
-            return sum;
-        }
     }
 
     /// <summary>The attributes of a row by name (without '%'), as strings or numbers.</summary>

@@ -42,7 +42,7 @@ namespace AstBomReport
             return true;
         }
 
-        internal void Export(string fileName)
+        private void Export(string fileName)
         {
             XmlDocument document = new XmlDocument();
             XmlElement root = (XmlElement)document.AppendChild(document.CreateElement("BomTemplates"));
@@ -62,12 +62,6 @@ namespace AstBomReport
             document.Save(fileName);
             Properties.Settings.Default.PathExport = Path.GetDirectoryName(fileName);
             Properties.Settings.Default.Save();
-        }
-
-        internal void CheckAll()
-        {
-            for (int i = 0; i < lstTemplates.Items.Count; i++)
-                lstTemplates.SetItemChecked(i, true);
         }
     }
 }
