@@ -26,8 +26,6 @@ namespace AstBomReport
         protected string m_strNameForXml = "Group";
         protected double m_dfUnitWeight, m_dfUnitExactWeight, m_dfUnitPaint, m_dfTotalWeight, m_dfTotalExactWeight, m_dfTotalPaint, m_dfUnitPrice, m_dfTotalPrice;
         protected long m_nUnitAmount, m_nTotalAmount;
-        // The element of each row: SItem in structured lists, item otherwise.
-        internal static string RecordName = "item";
 
         public BomLogicGroup(LogicGroupType nType)
         {
@@ -195,7 +193,8 @@ namespace AstBomReport
             {
                 if (item.m_myItem.bHideFromOutput)
                     continue;
-                writer.WriteStartElement(RecordName);
+                // Rows of structured lists are SItem records, of the others item records.
+                writer.WriteStartElement(BomModelExtractRepr.isTemplateStructured() ? "SItem" : "item");
                 item.writeXml(ref writer, ref bomUnits, ref ParentInfo);
                 writer.WriteEndElement();
                 length += item.m_GroupLength;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 
 namespace AstBomReport
@@ -59,6 +60,7 @@ namespace AstBomReport
             if (attribute != null) Double.TryParse(attribute.Value, out yCollision);
             attribute = BomUtils.FindAttributeByName(XmlSrc.Attributes, "z");
             if (attribute != null) Double.TryParse(attribute.Value, out zCollision);
+            m_strAttachedPartsIDs = Items.Where(part => part.Id != BasePart).Select(part => part.Id);
         }
 
         /// <summary>Adds a part: the base part names the main part; the totals are per main part, then for all of them.</summary>
@@ -74,11 +76,6 @@ namespace AstBomReport
             TotalWeight = UnitWeight * Quantity;
             TotalPaint = UnitPaint * Quantity;
             TotalExactWeight += item.UnitExactWeight * item.Quantity * Quantity;
-            List<string> ids = new List<string>();
-            foreach (BomItem part in Items)
-                if (part.Id != BasePart)
-                    ids.Add(part.Id);
-            m_strAttachedPartsIDs = ids;
         }
 
         public string getAttachedPartsString()

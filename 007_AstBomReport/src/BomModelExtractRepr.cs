@@ -224,7 +224,6 @@ namespace AstBomReport
         {
             BomLogicGroupTop top = (BomLogicGroupTop)BomLogicGroup.createGroup(LogicGroupType.kTop);
             top.Header = m_Header;
-            BomLogicGroup.RecordName = isTemplateStructured() ? "SItem" : "item";
             if (isTemplateStructured())
             {
                 BomMainPart[] sorted = SortedMainParts();
@@ -272,8 +271,10 @@ namespace AstBomReport
             top.calculateQuantitiesForItems();
             top.calculateValues();
             if (!isTemplateStructured())
+            {
                 top.groupIdenticalChildren();
-            top.calculateValues();
+                top.calculateValues();
+            }
             top.evaluateTokens(m_Mappings, ref bomUnits);
             top.sortItems();
 
