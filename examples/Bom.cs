@@ -20,6 +20,10 @@ namespace Host
         // bom <template key> [location 0/1/2] [extract key, -1: the detail drawing's] [operation] [saved file]
         private static void BomJob(string[] args)
         {
+            // Extract -1: the host writes the detail drawing's extract before it calls; here it is the model's.
+            string extracts = Path.Combine(BomModel(), "Hall", "Extracts");
+            if (Arg(args, 3, "1") == "-1")
+                File.Copy(Path.Combine(extracts, "Extract1.xml"), Path.Combine(extracts, "DetailDwgExtract.xml"), true);
             var starter = new AstBomStarter
             {
                 TemplateKey = int.Parse(Arg(args, 1, "1")),

@@ -73,6 +73,65 @@ namespace Tests
         }
 
         [Fact]
+        public void PartsListSortedByNameListsAPrefixFirst()
+        {
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = replace(Xml, '<Sort key=\"INum\"', '<Sort key=\"IName\"') WHERE [Key] = 1");
+            string extract = Path.Combine(m_Dir, "Hall", "Extracts", "Extract1.xml");
+            File.WriteAllText(extract, File.ReadAllText(extract).Replace("IPE 300", "HEA 200X10"));
+            Run(1, 2);
+            Assert.Equal(new[] { "1|HEA 200|2|506.4", "2|HEA 200X10|1|337.6" }, Rows(Bom("Report.rdf")).Skip(2).Take(2));
+        }
+
+        // The object names, units and sorting of template 1 as the report reads them.
+        [Fact]
+        public void TemplateSettingsAreReadFromItsXml()
+        {
+            string[] names = BomDbAccess.SteelObjectNames;
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = replace(Xml, '</ReportType>', '<ObjectNames><Object name=\"Beams\" /><Object name=\"Plates\" /></ObjectNames></ReportType>') WHERE [Key] = 1");
+            BomDbAccess.Init(Path.Combine(m_Dir, "Hall.dwg"));
+            BomDbAccess.SteelObjectNames = new string[0];
+            try
+            {
+                var template = new BomTemplate(1, eReportLocation.kAdvance, 1, m_Dir, "Hall.dwg", 2, "");
+                Assert.Equal(new[] { "Beams", "Plates" }, BomDbAccess.SteelObjectNames);
+                // A parts list keeps its own length unit.
+                var units = new System.Xml.XmlDocument();
+                units.LoadXml("<ReportType><UnitLength type=\"0\" repre=\"0\" prec=\"0\" /></ReportType>");
+                template.m_BomUnits.writeUnits(units.DocumentElement);
+                Assert.Equal("3", units.DocumentElement.FirstChild.Attributes["type"].Value);
+            }
+            finally
+            {
+                BomDbAccess.SteelObjectNames = names;
+            }
+        }
+
+        [Fact]
+        public void MergedRowsKeepEveryIdAndCopiesKeepThePrice()
+        {
+            var row = new BomLogicItem(LogicItemType.kPlate, new BomItem { UpdReqUsedIds = "p11" });
+            row.cumulate(new BomLogicItem(LogicItemType.kPlate, new BomItem { UpdReqUsedIds = "p1" }));
+            Assert.Equal("p11,p1", row.m_myItem.UpdReqUsedIds);
+            Assert.Equal(12.5, new BomItem(new BomItem { TotalPrice = 12.5 }).TotalPrice);
+        }
+
+        // Report types and model selection names are those of the project Init switched to last.
+        [Fact]
+        public void ProjectDataComesFromTheCurrentProject()
+        {
+            string hall = Path.Combine(m_Dir, "Hall.dwg");
+            File.Copy(hall, Path.Combine(m_Dir, "Other.dwg"));
+            BomDbAccess.Init(hall);
+            Scalar(DotNetRoots.eDataSources.kModelExtract, "UPDATE ModelSelectionApplications SET RunName = 'Selected parts'");
+            BomDbAccess.Init(Path.Combine(m_Dir, "Other.dwg"));
+            BomDbAccess.Init(hall);
+            Assert.Equal("Selected parts", BomDbAccess.getModelExtractList()[0].SelectionApplication);
+            int key = BomDbAccess.saveReportTypeToProject(eReportLocation.kAdvance, 1);
+            Assert.Equal(key, BomDbAccess.saveReportTypeToProject(eReportLocation.kAdvance, 1));
+            Assert.Equal(1L, Convert.ToInt64(Scalar(DotNetRoots.eDataSources.kModelExtract, "SELECT COUNT(*) FROM ReportTypes WHERE RunName = 'Parts lists'")));
+        }
+
+        [Fact]
         public void AssemblyListGroupsThePartsByMainPart()
         {
             Run(4, (int)eReportLocation.kExportToTxt);
@@ -295,6 +354,26 @@ namespace Tests
         }
 
         [Fact]
+        public void GroupByGivesTheSelectedGroupHeaderItsField()
+        {
+            UserTemplates("UPDATE XmlData SET Xml = replace(Xml, 'Text=\"IName\"', 'Text=\"_ Name _\"')");
+            int commCode = 0;
+            Design(1, eReportLocation.kUser, ref commCode, form =>
+            {
+                var designer = (DataDynamics.ActiveReports.Design.Designer)Field(form, "ardMain");
+                designer.ExecuteAction(DataDynamics.ActiveReports.Design.DesignerAction.InsertGroupHeaderFooter);
+                var mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                for (int y = 0; y < 1000 && !(designer.Selection.Count == 1 && designer.Selection[0] is DataDynamics.ActiveReports.GroupHeader); y += 4)
+                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, y, 0) });
+                using (OnDialogs(On<frmTemplateGrouping>(d => { Find<ListBox>(d).SelectedItem = "Name"; d.AcceptButton.PerformClick(); })))
+                    designer.ContextMenu.MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Group by")?.MenuItems[1].PerformClick();
+                Click(form, "tlbTemplateProp", "saveTemplate");
+                form.Close();
+            });
+            Assert.Contains("Name=\"GroupHeader1\" DataField=\"IName\"", (string)UserTemplates("SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.[Key] = 1"));
+        }
+
+        [Fact]
         public void ExportedTemplatesImportIntoTheUserTemplates()
         {
             string file = Path.Combine(m_Dir, "Templates.xml");
@@ -340,11 +419,21 @@ namespace Tests
         [Fact]
         public void OldTemplateIsConvertedAndVerifyFindsBrokenLinks()
         {
+            // The old detail: a group header of height 0 and a footer of 300 around it, sorted by column 1 up and 2 down; a low page footer.
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = replace(replace(Xml, '<Section Type=\"Detail\" Name=\"Detail\" Height=\"288\">', "
+                + "'<Section Type=\"GroupHeader\" Name=\"GH1\" Height=\"0\"></Section><Section Type=\"Detail\" Name=\"Detail\" Height=\"20\">'), '</Section></Sections>', "
+                + "'<Control Type=\"AR.Field\" Name=\"FLDSORTING\" Tag=\"1U,2D\" Left=\"0\" Top=\"0\" Width=\"100\" Height=\"288\" /></Section><Section Type=\"GroupFooter\" Name=\"GF1\" Height=\"300\"></Section></Sections>') WHERE [Key] = 12");
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = replace(Xml, '</NodesD>', '</NodesD><Sorting />') WHERE [Key] = 15");
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = replace(Xml, 'Height=\"288\"', 'Height=\"20\"') WHERE [Key] = 13");
             var access = new AsAccess("", false);
             access.convertOldTemplates();
             // Template 5 keeps its sections in sub-templates; its converted copy points back to it.
-            Assert.Contains("DataField=\"//report/header/Weight\"", (string)Scalar(DotNetRoots.eDataSources.kBOMTemplates,
-                "SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.Data = 5 AND t.ReportHeader = -1"));
+            string xml = (string)Scalar(DotNetRoots.eDataSources.kBOMTemplates,
+                "SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.Data = 5 AND t.ReportHeader = -1");
+            Assert.Contains("DataField=\"//report/header/Weight\"", xml);
+            Assert.Equal(new[] { "ReportHeader", "PageHeader", "GroupHeader", "Detail", "GroupFooter", "PageFooter", "ReportFooter" },
+                XDocument.Parse(xml).Descendants("Section").Select(e => (string)e.Attribute("Type")));
+            Assert.Contains("<Sort key=\"INum\" dir=\"Up\" /><Sort key=\"IName\" dir=\"Down\" />", xml);
             Assert.False(access.verifyReportTemplatesTableValidity());
             Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE ReportTemplates SET Data = 99 WHERE [Key] = 1");
             Assert.True(access.verifyReportTemplatesTableValidity());

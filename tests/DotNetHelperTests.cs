@@ -63,11 +63,11 @@ namespace Tests
         }
 
         [Fact]
-        public void EmptySegmentEndsThePathList()
+        public void EmptySegmentsAreSkipped()
         {
             string name = "Addin" + Guid.NewGuid().ToString("N");
             string empty = MakeAddin("Unused" + Guid.NewGuid().ToString("N"));
-            Assert.False(Resolves(empty + ";;" + MakeAddin(name), name));
+            Assert.True(Resolves(";" + empty + ";;" + MakeAddin(name), name));
         }
     }
 }

@@ -46,12 +46,13 @@ namespace Tests
         public void FormatRendersEachQuantityInTheHostsUnits()
         {
             var units = new UnitsManager(new UnitsManagerClass());
-            Assert.Equal("1250mm 12.5kN 235N/mm2 2.5 100 8356cm4 32kNm/rad",
-                new UnitFormattableString(units).Format("{0:Distance} {1:Force} {2:Stress} {3:N3} {4:N0} {5:MomentInertia} {6:RotationalStiffness}",
-                    1250.0, 12500.0, 0.235, 2.5, 100.0, 83560000.0, 32000000.0));
+            Assert.Equal("1250mm 12.5kN 235N/mm2 2.5 100 8356cm4 32kNm/rad 1000 25000",
+                new UnitFormattableString(units).Format("{0:Distance} {1:Force} {2:Stress} {3:N3} {4:N0} {5:MomentInertia} {6:RotationalStiffness} {7:N0} {8:N2}",
+                    1250.0, 12500.0, 0.235, 2.5, 100.0, 83560000.0, 32000000.0, 1000.0, 25000.0));
             // Only the display scales stress by 1000.
             Assert.Equal(1.0, units.GetFactor(UnitType.kStress));
             Assert.Equal("kN", units.GetSymbol(UnitType.kForce));
+            Assert.Equal("kNm", units.GetSymbol(UnitType.kRotationalStiffness));
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Tests
 {
     public class ZenlaDexTests
     {
-        // Clicks the button with the given caption once the box is up, and reports which buttons were visible.
+        // Clicks the button with the given caption (closes the box when null) once it is up, and reports which buttons were visible.
         private static ASMessageBoxResults ShowAndClick(string caption, out string[] visible, params string[] buttons)
         {
             string[] shown = null;
@@ -21,7 +21,8 @@ namespace Tests
                 timer.Stop();
                 var all = box.Controls.OfType<Button>().ToArray();
                 shown = all.Where(b => b.Visible).Select(b => b.Text).ToArray();
-                all.First(b => b.Text == caption).PerformClick();
+                if (caption == null) box.Close();
+                else all.First(b => b.Text == caption).PerformClick();
             };
             timer.Start();
             ASMessageBoxResults result = ASMessageBox.Show("Delete the rule?", "Confirm", MessageBoxIcon.Question, buttons[0], buttons[1], buttons[2]);
@@ -36,6 +37,7 @@ namespace Tests
             string[] visible;
             Assert.Equal(ASMessageBoxResults.Button2, ShowAndClick("No", out visible, "Yes", "No", "Cancel"));
             Assert.Equal(ASMessageBoxResults.Button3, ShowAndClick("Cancel", out visible, "Yes", "No", "Cancel"));
+            Assert.Equal(ASMessageBoxResults.None, ShowAndClick(null, out visible, "Yes", "No", "Cancel"));
         }
 
         [Fact]

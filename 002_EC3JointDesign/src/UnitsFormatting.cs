@@ -106,6 +106,10 @@ namespace EC3JointDesign
                     // trimmed, e.g. "12.500" becomes "12.5" and "3.00" becomes "3".
                     if (format.StartsWith("N"))
                     {
+                        // Formatted as "F", the "N" format without group separators, so only
+                        // decimals are trimmed.
+                        strValue = ((IFormattable)arg).ToString("F" + format.Substring(1), provider);
+
                         // Trimming only when a separator exists keeps integers like "100" from
                         // losing their zeros.
                         if (strValue.Split('.').Length > 1 || strValue.Split(',').Length > 1)
@@ -115,8 +119,7 @@ namespace EC3JointDesign
                             strValue = strValue.TrimEnd(',');
                         }
 
-                        // Comma is forced to a dot, so group separators from "N" in cultures that
-                        // use a comma are turned into dots too, e.g. "1,234.5" becomes "1.234.5".
+                        // A decimal comma is shown as a dot.
                         strValue = strValue.Replace(",", ".");
                     }
                 }
@@ -309,10 +312,6 @@ namespace EC3JointDesign
             return unit.getFactor();
         }
 
-        /// <summary>
-        /// Unlike the other two methods, rotational stiffness has no case here, so its symbol comes
-        /// from a unit the manager never filled.
-        /// </summary>
         public string GetSymbol(UnitType type)
         {
             IUnit unit = (IUnit)new UnitClass();
@@ -355,6 +354,9 @@ namespace EC3JointDesign
                 case UnitType.kMomentInertia:
                     ASUnitsManager.getUnitOfMomentInertia(unit);
                     break;                
+                case UnitType.kRotationalStiffness:
+                    ASUnitsManager.getUnitOfMoment(unit); //kRotationalStiffness is same like moment
+                    break;
             }
 
             return unit.getSymbol();

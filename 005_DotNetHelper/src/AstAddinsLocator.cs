@@ -53,12 +53,12 @@ namespace DotNetHelper
 				}
 
 				// Splits on ';'. With "C:\A;C:\B", the paths are "C:\A" then "C:\B". An empty
-				// segment such as the one in "C:\A;;C:\B" ends the loop, so later paths are
-				// dropped.
-				while ( iStop - iStart > 0 )
+				// segment such as the one in "C:\A;;C:\B" is skipped.
+				while ( iStop - iStart >= 0 )
 				{
 					string strPath = strAddins.Substring(iStart, iStop - iStart);
-					m_paths.Add(strPath);
+					if ( strPath != "" )
+						m_paths.Add(strPath);
 
 					iStart = iStop + 1;
 

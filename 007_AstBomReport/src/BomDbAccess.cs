@@ -515,7 +515,7 @@ namespace AstBomReport
 
             reportTypeName = reportTypeName.Replace("'", "''");
 
-            using (OdbcConnection conn = new OdbcConnection(DataSources.getDBConnectionString(eDataSources.kAssemblyMarks)))
+            using (OdbcConnection conn = new OdbcConnection(DataSources.getDBConnectionString(eDataSources.kModelExtract)))
             {
                 conn.Open();
 
@@ -1729,6 +1729,7 @@ namespace AstBomReport
                     m_project = new DSCROOTSCOMLib.Project();
                     m_project.registProject(projectFullPathName);
                     m_strProjectDatabaseName = projectFullPathName;
+                    ModelSelectionAppDic.Clear();
                 }
             }
             else
@@ -1736,9 +1737,10 @@ namespace AstBomReport
                 m_project = null;
             }
 
-            // Any later call returns here, after the project switch. fillModelSelectionAppDic
-            // therefore only runs on the first call, and if no project existed then, the
-            // dictionary stays empty.
+            // The selection application names are those of the project switched to.
+            fillModelSelectionAppDic();
+
+            // Any later call returns here, after the project switch.
             if (m_advanceProject != null) { return; }
 
             m_advanceProject = new AdvanceProjectAccess();
@@ -1795,7 +1797,6 @@ namespace AstBomReport
             #endregion
 
             ReadPrompts();
-            fillModelSelectionAppDic();
         }
 
         /// <summary>

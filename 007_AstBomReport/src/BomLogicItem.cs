@@ -121,10 +121,9 @@ namespace AstBomReport
             string[] others = other.m_myItem.UpdReqUsedIds.Split(',');
             foreach (string sName in others)
             {
-                // Contains is a substring test on the whole comma list, so an id that is part of
-                // an id already present is not appended. Exact duplicates are skipped, which keeps
-                // the list from growing when the same row is merged in more than once.
-                if (!m_myItem.UpdReqUsedIds.Contains(sName))
+                // Ids already in the list are skipped, which keeps the list from growing when the
+                // same row is merged in more than once.
+                if (Array.IndexOf(m_myItem.UpdReqUsedIds.Split(','), sName) < 0)
                 {
                     m_myItem.UpdReqUsedIds += "," + sName;
                 }

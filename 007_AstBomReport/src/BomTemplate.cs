@@ -394,6 +394,7 @@ namespace AstBomReport
                 vNodeList = doc.SelectNodes("//ObjectNames/Object");
                 if (vNodeList.Count > 0)
                 {
+                    BomDbAccess.SteelObjectNames = new string[vNodeList.Count];
                     for (int j = 0; j < vNodeList.Count; j++)
                     {
                         XmlAttribute attr;
@@ -1831,10 +1832,10 @@ namespace AstBomReport
                                     if (tmpStr.Length > 0)
                                     {
                                         string strSorting = "";
-                                        char cU = 'D';
                                         string[] tag = tmpStr.Split(',');
                                         foreach (string tmp in tag)
                                         {
+                                            char cU = 'D';
                                             string strTmp = tmp.Replace(",", "");
                                             Int32 nCol = 0;
                                             if (strTmp.IndexOf('U') >= 0)
@@ -1922,7 +1923,7 @@ namespace AstBomReport
 
                     if (vTypeAttr.InnerXml == "GroupHeader" && iHeight < 50)
                     {
-                        int iCounter = 0;
+                        int iCounter = 1;
                         for (int j = i + 1; j < vTmpNodeList.Count; j++)
                         {
                             XmlAttribute vCurTypeAttr = BomUtils.FindAttributeByName(vTmpNodeList[j].Attributes, "Type");
@@ -1937,8 +1938,8 @@ namespace AstBomReport
                                     iCounter--;
                                 }
 
-                                // The counter returns to 0 at the footer that closes the header at
-                                // index i; nested header/footer pairs in between cancel out.
+                                // The header at index i counts 1, so the counter returns to 0 at the
+                                // footer that closes it; nested header/footer pairs in between cancel out.
                                 if (iCounter == 0)
                                 {
                                     XmlAttribute vCurHeightAttr = BomUtils.FindAttributeByName(vTmpNodeList[j].Attributes, "Height");
@@ -1957,6 +1958,7 @@ namespace AstBomReport
                                             vTmpNodeList[j].ParentNode.RemoveChild(vTmpNodeList[j]);
                                         }
                                     }
+                                    break;
                                 }
                             }
                         }

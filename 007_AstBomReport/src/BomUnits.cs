@@ -178,11 +178,13 @@ namespace AstBomReport
 			astUnitsManager.getUnitOfAngle(astUnitOfAngle);
 			astUnitsManager.setUnitOfArea(astUnitOfArea);
 			astUnitsManager.getUnitOfArea(astUnitOfArea);
-            // This call registers the second length unit as the manager's length unit, replacing
-            // astUnitOfDistance on the manager; the later get in writeUnits therefore reads these
-            // keys into astUnitOfDistance.
-            astUnitsManager.setUnitOfDistance(astUnitOfDistanceM);
-            astUnitsManager.getUnitOfDistance(astUnitOfDistanceM);
+            // A DSTV template registers the metre unit as the manager's length unit, replacing
+            // astUnitOfDistance on the manager.
+            if (isDstv)
+            {
+                astUnitsManager.setUnitOfDistance(astUnitOfDistanceM);
+                astUnitsManager.getUnitOfDistance(astUnitOfDistanceM);
+            }
 		}
         /// <summary>
         /// Write units as configuration

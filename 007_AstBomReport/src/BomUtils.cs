@@ -276,11 +276,11 @@ namespace AstBomReport
             }
 
             // When one string is a prefix of the other, the shorter one comes first when sorting
-            // upward; the result is the length difference, not a value of ±1.
+            // upward.
             if (bSortUp)
-                return (len2 - len1);
+                return Math.Sign(len2 - len1);
             else
-                return (len1 - len2);
+                return Math.Sign(len1 - len2);
         }
 
         ///<summary>

@@ -299,8 +299,7 @@ namespace AstBomReport
         }
         /// <summary>
         /// Copy constructor. The arrays are copied into new arrays, but the m_userAttr entries are
-        /// the same string arrays as the source's. TotalPrice is not copied and
-        /// m_bQuantityIsUsedAsSPQuantInModel is reset.
+        /// the same string arrays as the source's. m_bQuantityIsUsedAsSPQuantInModel is reset.
         /// </summary>
         public BomItem(BomItem src)
         {
@@ -375,7 +374,7 @@ namespace AstBomReport
             totalNumberOfBolts = src.totalNumberOfBolts;
             unitNumberOfGratingConnectors = src.unitNumberOfGratingConnectors;
             totalNumberOfGratingConnectors = src.totalNumberOfGratingConnectors;
-            TotalPaint = src.TotalPaint;
+            TotalPrice = src.TotalPrice;
             TotalPaint = src.TotalPaint;
             TotalPaint = src.TotalPaint;
             TotalPaint = src.TotalPaint;

@@ -291,6 +291,10 @@ namespace AstBomReport
             if (bGroupBy)
             {
                 m_ContextMenu.MenuItems.Add(m_MenuInsertGroup);
+                if (-1 != getImbricationDepthOfCurrentGroup())
+                {
+                    m_ContextMenu.MenuItems.Add(m_GroupByMenu);
+                }
             }
 
             ardMain.ContextMenu = m_ContextMenu;

@@ -212,6 +212,7 @@ namespace ZenlaDex
             // text.
             UpdateDisplay();
 
+            m_ThisResult = ASMessageBoxResults.None;
             // This blocks until a button handler hides the form.
             m_DisplayForm.ShowDialog();
 
@@ -219,8 +220,7 @@ namespace ZenlaDex
             // its controls.
             m_DisplayForm.Dispose();
 
-            // If the dialog is closed without pressing a button, the value returned is whatever
-            // m_ThisResult last held.
+            // If the dialog is closed without pressing a button, None is returned.
             return m_ThisResult;
         }
 

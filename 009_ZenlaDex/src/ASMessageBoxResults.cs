@@ -7,6 +7,8 @@ namespace ZenlaDex
     {
         Button1,
         Button2,
-        Button3
+        Button3,
+        // The box was closed without pressing a button.
+        None
     }
 }
