@@ -21,7 +21,8 @@ namespace Host
         private static void BomJob(string[] args)
         {
             // Extract -1: the host writes the detail drawing's extract before it calls; here it is the model's.
-            string extracts = Path.Combine(BomModel(), "Hall", "Extracts");
+            string model = BomModel();
+            string extracts = Path.Combine(model, "Hall", "Extracts");
             if (Arg(args, 3, "1") == "-1")
                 File.Copy(Path.Combine(extracts, "Extract1.xml"), Path.Combine(extracts, "DetailDwgExtract.xml"), true);
             var starter = new AstBomStarter
@@ -31,7 +32,7 @@ namespace Host
                 ModelExtractKey = int.Parse(Arg(args, 3, "1")),
                 CommunicationCode = int.Parse(Arg(args, 4, "0")),
                 DetailFullPathName = Arg(args, 5, Path.GetFullPath("examples/model/Hall/BOM/Report.rdf")),
-                ModelPath = BomModel(),
+                ModelPath = model,
                 ModelName = "Hall.dwg",
             };
             starter.Execute();

@@ -100,16 +100,14 @@ namespace EC3JointDesign
                 }
                 else if (arg is IFormattable)
                 {
-                    strValue = ((IFormattable)arg).ToString(format, provider);
+                    // "N" formats are formatted as "F", the "N" format without group separators, so
+                    // only decimals are trimmed below.
+                    strValue = ((IFormattable)arg).ToString(format.StartsWith("N") ? "F" + format.Substring(1) : format, provider);
 
                     // For numeric "N" formats, trailing zeros and a dangling separator are
                     // trimmed, e.g. "12.500" becomes "12.5" and "3.00" becomes "3".
                     if (format.StartsWith("N"))
                     {
-                        // Formatted as "F", the "N" format without group separators, so only
-                        // decimals are trimmed.
-                        strValue = ((IFormattable)arg).ToString("F" + format.Substring(1), provider);
-
                         // Trimming only when a separator exists keeps integers like "100" from
                         // losing their zeros.
                         if (strValue.Split('.').Length > 1 || strValue.Split(',').Length > 1)
