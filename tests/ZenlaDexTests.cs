@@ -9,6 +9,9 @@ namespace Tests
 {
     public class ZenlaDexTests
     {
+        // How far the box moved when it was painted again.
+        private static int drift;
+
         // Clicks the button with the given caption (closes the box when null) once it is up, and reports which buttons were visible.
         private static ASMessageBoxResults ShowAndClick(string caption, out string[] visible, params string[] buttons)
         {
@@ -19,6 +22,12 @@ namespace Tests
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault();
                 if (box == null || !box.Visible) return;
                 timer.Stop();
+                box.Invalidate();
+                Application.DoEvents();
+                int left = box.Left;
+                box.Invalidate();
+                Application.DoEvents();
+                drift = box.Left - left;
                 var all = box.Controls.OfType<Button>().ToArray();
                 shown = all.Where(b => b.Visible).Select(b => b.Text).ToArray();
                 if (caption == null) box.Close();
@@ -36,6 +45,7 @@ namespace Tests
         {
             string[] visible;
             Assert.Equal(ASMessageBoxResults.Button2, ShowAndClick("No", out visible, "Yes", "No", "Cancel"));
+            Assert.Equal(0, drift);
             Assert.Equal(ASMessageBoxResults.Button3, ShowAndClick("Cancel", out visible, "Yes", "No", "Cancel"));
             Assert.Equal(ASMessageBoxResults.None, ShowAndClick(null, out visible, "Yes", "No", "Cancel"));
         }

@@ -365,17 +365,18 @@ namespace ZenlaDex
                 DrawAreaSize.Height = 1 * SINGLELINEHEIGHT + 7f;
 
             // Set the width of the overall display, which is the sum of the message area and the picture area and the margins on each side
-            m_DisplayForm.Width = Convert.ToInt32(Math.Round(LabelLeft + DrawAreaSize.Width + RIGHTMARGIN));
+            int FormWidth = Convert.ToInt32(Math.Round(LabelLeft + DrawAreaSize.Width + RIGHTMARGIN));
 
             // Set the height of the overall display
             m_DisplayForm.Height = Convert.ToInt32(Math.Round(TOPMARGIN + DrawAreaSize.Height + GAPBETWEENBUTTONANDLABEL + BUTTONHEIGHT + BOTTOMMARGIN));
 
             // Widen the form to fit the buttons when the message is narrower. With an icon and
             // three buttons, the width becomes 255 + 2 * 60 = 375.
-            if (m_DisplayForm.Width < m_ButtonsLength)
+            if (FormWidth < m_ButtonsLength)
             {
-                m_DisplayForm.Width = Convert.ToInt32(Math.Round(m_ButtonsLength + 2f * LabelLeft));
+                FormWidth = Convert.ToInt32(Math.Round(m_ButtonsLength + 2f * LabelLeft));
             }
+            m_DisplayForm.Width = FormWidth;
 
             YPosition = TOPMARGIN + DrawAreaSize.Height + GAPBETWEENBUTTONANDLABEL;
 
