@@ -80,6 +80,21 @@ namespace Tests
             File.WriteAllText(extract, File.ReadAllText(extract).Replace("IPE 300", "HEA 200X10"));
             Run(1, 2);
             Assert.Equal(new[] { "1|HEA 200|2|506.4", "2|HEA 200X10|1|337.6" }, Rows(Bom("Report.rdf")).Skip(2).Take(2));
+            // A run of digits longer than an int holds compares by value too.
+            File.WriteAllText(extract, File.ReadAllText(extract).Replace("HEA 200X10", "HEA 2000000000000"));
+            Run(1, 2);
+            Assert.Equal(new[] { "1|HEA 200|2|506.4", "2|HEA 2000000000000|1|337.6" }, Rows(Bom("Report.rdf")).Skip(2).Take(2));
+        }
+
+        // A drawing has no main part, so its main-part sort keys stay empty.
+        [Fact]
+        public void PartsAndDrawingsSortByMainPartNumber()
+        {
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = replace(Xml, '<Sort key=\"INum\"', '<Sort key=\"IMNum\"') WHERE [Key] = 1");
+            string extract = Path.Combine(m_Dir, "Hall", "Extracts", "Extract1.xml");
+            File.WriteAllText(extract, File.ReadAllText(extract).Replace("</modelExtract>", "<drawing fileName=\"D1.dwg\" drawingType=\"0\" drawingNumber=\"7\" /></modelExtract>"));
+            Assert.Equal(2, Run(1, 2).CommunicationCode);
+            Assert.Equal(new[] { "Parts list", "Pos.|Name|Qty|Weight" }, Rows(Bom("Report.rdf")).Take(2));
         }
 
         // The object names, units and sorting of template 1 as the report reads them.
@@ -190,6 +205,28 @@ namespace Tests
             Assert.Equal(1, new AsAccess("", false).PreviewRdf(Bom("Report.rdf")));
             timer.Dispose();
             Assert.Equal(1, pages);
+
+            // A file that does not load is named in a message.
+            File.WriteAllText(Path.Combine(m_Dir, "Bad.rdf"), "no report");
+            bool told = false;
+            timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form[] boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray();
+                foreach (Form box in boxes)
+                {
+                    told = true;
+                    box.Close();
+                }
+                var viewer = Application.OpenForms.OfType<frmViewerForm>().FirstOrDefault();
+                if (boxes.Length > 0 || viewer == null || !viewer.Visible) return;
+                timer.Stop();
+                viewer.Dispose();
+            };
+            timer.Start();
+            new AsAccess("", false).PreviewRdf(Path.Combine(m_Dir, "Bad.rdf"));
+            timer.Dispose();
+            Assert.True(told);
         }
 
         // Opens the designer as the host does and acts on it once it is up.
@@ -250,6 +287,34 @@ namespace Tests
             }));
             Assert.Equal(1 * 16 + (int)eReportLocation.kUser, commCode);
             Assert.Contains("Name=\"GroupHeader1\"", (string)UserTemplates("SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.[Key] = 1"));
+        }
+
+        // Use needs a template row, and a section that does not sort cannot confirm a sorting.
+        [Fact]
+        public void UseAndSortingNeedSomethingToActOn()
+        {
+            bool useSelected = false, useDeselected = true, sortingOk = true;
+            int commCode = 0;
+            Design(1, eReportLocation.kUser, ref commCode, form =>
+            {
+                var designer = (DataDynamics.ActiveReports.Design.Designer)Field(form, "ardMain");
+                var mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                for (int y = 0; y < 1000 && !(designer.Selection.Count == 1 && designer.Selection[0] is DataDynamics.ActiveReports.PageHeader); y += 4)
+                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, y, 0) });
+                using (OnDialogs(On<frmSorting>(d => { sortingOk = ((Button)Field(d, "btnOk")).Enabled; d.Close(); })))
+                    form.GetType().GetMethod("onSorting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                var tree = (TreeView)Field(form, "ReportList");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>()).First();
+                var list = (ListView)Field(form, "listTemplates");
+                list.Items[0].Selected = true;
+                useSelected = ((Button)Field(form, "btnUse")).Enabled;
+                list.Items[0].Selected = false;
+                useDeselected = ((Button)Field(form, "btnUse")).Enabled;
+                form.Close();
+            });
+            Assert.False(sortingOk);
+            Assert.True(useSelected);
+            Assert.False(useDeselected);
         }
 
         [Fact]
@@ -401,6 +466,8 @@ namespace Tests
         {
             // Advance templates are edited by their owner only.
             Scalar(DotNetRoots.eDataSources.kConfigurator, "UPDATE Default_STR SET [Value] = 'DSC' WHERE [Key] = 'ODBC_OwnerKey'");
+            // A template without a separator.
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = replace(Xml, '<Separator>32</Separator>', '') WHERE [Key] = 2");
             int commCode = 0;
             Design(2, eReportLocation.kAdvance, ref commCode, form =>
             {
@@ -409,11 +476,11 @@ namespace Tests
                     .SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "DSTV NC").Nodes.Cast<TreeNode>().Single(n => n.Text == "Beam");
                 tree.SelectedNode = beam.Nodes[0];
                 var grid = Find<DataGridView>((Control)Field(form, "frmDstvControl"));
-                grid.Rows[3].Cells[1].Value = "%IName %IMaterial";
+                grid.Rows[3].Cells[1].Value = "%IName & %IMaterial";
                 Click(form, "tlbTemplateProp", "saveTemplate");
                 form.Close();
             });
-            Assert.Contains("%IName %IMaterial", (string)Scalar(DotNetRoots.eDataSources.kBOMTemplates, "SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.[Key] = 2"));
+            Assert.Contains("%IName &amp; %IMaterial", (string)Scalar(DotNetRoots.eDataSources.kBOMTemplates, "SELECT x.Xml FROM ReportTemplates t JOIN XmlData x ON x.[Key] = t.Xml WHERE t.[Key] = 2"));
         }
 
         [Fact]
@@ -437,6 +504,13 @@ namespace Tests
             Assert.False(access.verifyReportTemplatesTableValidity());
             Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE ReportTemplates SET Data = 99 WHERE [Key] = 1");
             Assert.True(access.verifyReportTemplatesTableValidity());
+        }
+
+        [Fact]
+        public void OldTemplateThatDoesNotConvertIsNotUsed()
+        {
+            Scalar(DotNetRoots.eDataSources.kBOMTemplates, "UPDATE XmlData SET Xml = substr(Xml, 1, 40) WHERE [Key] = 12");
+            Assert.Equal(-1, Run(5, 2).CommunicationCode);
         }
     }
 }

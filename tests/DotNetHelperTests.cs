@@ -21,11 +21,9 @@ namespace Tests
         }
 
         [Fact]
-        public void GetRuleFallsBackToTheFirstTypeWhenNoGuidMatches()
+        public void GetRuleFailsWhenNoGuidMatches()
         {
-            Type first = typeof(AstNetRuleLoader91).Assembly.GetTypes()[0];
-            object rule = new AstNetRuleLoader91().GetRule(Dll, Guid.NewGuid());
-            Assert.Equal(first, rule.GetType());
+            Assert.ThrowsAny<Exception>(() => new AstNetRuleLoader91().GetRule(Dll, Guid.NewGuid()));
         }
 
         // Writes an empty assembly named name into a new folder and returns the folder.

@@ -38,6 +38,7 @@ namespace AutoConnectionConfig
             // ShowDialog blocks until the dialog closes, so ExitStatus holds the result the user
             // chose.
             m_ExitStatus = dlg.ExitStatus;
+            dlg.Dispose();
 
         }
 

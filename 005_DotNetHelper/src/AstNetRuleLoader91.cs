@@ -62,9 +62,9 @@ namespace DotNetHelper
 
 		Type GetTypeWithGuid(Type[] types, Guid guidToSearch)
 		{
-			// The first type is the fallback when no GUID matches. The last matching type wins. An
-			// assembly with no types throws here.
-			Type typeReturn = types[0];
+			// With no GUID matching, null is returned and the caller throws. The last matching type
+			// wins.
+			Type typeReturn = null;
 
 			foreach(Type singleType in types)
 			{

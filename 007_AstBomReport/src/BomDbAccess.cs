@@ -736,6 +736,7 @@ namespace AstBomReport
                         templates[nIndex] = new BomDbKeyNamePair(tempId, tempName);
                         nIndex++; 
                     }
+                    readerIsOld.Close();
                 }
                 readerTemplates.Close();
             }
@@ -774,6 +775,7 @@ namespace AstBomReport
                         templates[nIndex] = new BomDbKeyNamePair(tempId, tempName);
                         nIndex++; 
                     }                    
+                    readerIsOld.Close();
                 }
                 readerTemplates.Close();
             }
@@ -1337,8 +1339,14 @@ namespace AstBomReport
                     // carries the following commands.
                     readerSelect.Close();
 
-                    // The old row is removed before the new row is checked for references. If the
-                    // check on the new key then cancels, the old row is already gone.
+                    //Check if still referenced by other reports, if yes, than show a message with error and return
+                    if ((location == eReportLocation.kProject) && IsTemplateReferencedByReports(templateNewKey))
+                    {
+                        System.Windows.Forms.MessageBox.Show(strMessage, reportName);
+                        return false;
+                    }
+
+                    // The new row is checked for references before the old row is removed.
                     if (templateOldKey > 0)
                     {
                         //Check if still referenced by other reports, if yes, than show a message with error and return
@@ -1368,13 +1376,6 @@ namespace AstBomReport
                             System.Console.WriteLine(ex.Message);
                             return false;
                         }
-                    }
-
-                    //Check if still referenced by other reports, if yes, than show a message with error and return
-                    if ((location == eReportLocation.kProject) && IsTemplateReferencedByReports(templateNewKey))
-                    {
-                        System.Windows.Forms.MessageBox.Show(strMessage, reportName);
-                        return false;
                     }
 
                     // delete the XmlData record
@@ -1714,7 +1715,7 @@ namespace AstBomReport
         /// <summary>
         /// Registers the project database when the file exists and differs from the one already
         /// registered, and drops the project when the file is missing. The advance and user access
-        /// objects, object names, prompts and selection apps are loaded only on the first call,
+        /// objects, object names and prompts are loaded only on the first call,
         /// because a later call returns once m_advanceProject is set.
         /// </summary>
         public static void Init(string projectFullPathName)
@@ -1735,6 +1736,7 @@ namespace AstBomReport
             else
             {
                 m_project = null;
+                m_strProjectDatabaseName = "";
             }
 
             // The selection application names are those of the project switched to.
@@ -1930,6 +1932,7 @@ namespace AstBomReport
                                 countV1++;
                             }
                         }
+                        readerSelectXml.Close();
                         // Two or more rows with ReportHeader -1 sharing one Data value means one
                         // old template has more than one replacement.
                         if (countV1 > 1)
@@ -1954,6 +1957,7 @@ namespace AstBomReport
                                 srWriter.WriteLine("There are new templates which point to the new template with Data = " + templateOldKey.ToString());
                             }
                         }
+                        readerSelectNew.Close();
 
                         // Same query as the one above. This pass only records whether the row
                         // named by Data has a header other than -1.
@@ -1974,6 +1978,7 @@ namespace AstBomReport
                             }
 
                         }
+                        readerSelectOld.Close();
                         // A missing target row and a target whose header is -1 both end up here.
                         if (!bOldExist)
                         {

@@ -189,12 +189,12 @@ namespace AstBomReport
 				//MainParts
 				subs = nodeLen[i].SelectNodes("MainParts");
 				// Only the first Item under the first MainParts node is read, and only for
-				// main-part details. A MainParts node without an Item makes xn null and the next
-				// line throws.
+				// main-part details. A MainParts node without an Item leaves the number unset.
 				if (subs.Count > 0 && detailObj.DrawingType == eDrawingType.kMainPart)
 				{
 					xn = subs[0].SelectSingleNode("Item");
-					detailObj.ObjectMPNum = xn.InnerText;
+					if (xn != null)
+						detailObj.ObjectMPNum = xn.InnerText;
 				}
 
 				//SingleParts
@@ -204,7 +204,8 @@ namespace AstBomReport
 				if (subs.Count > 0 && detailObj.DrawingType == eDrawingType.kSinglepart)
 				{
 					xn = subs[0].SelectSingleNode("Item");
-					detailObj.ObjectSPNum = xn.InnerText;
+					if (xn != null)
+						detailObj.ObjectSPNum = xn.InnerText;
 				}
 										
 			}
@@ -222,8 +223,11 @@ namespace AstBomReport
 		 */
 		public void WriteXml(ref XmlTextWriter writer, ref LogicSummaryInfo ParentInfo)
 		{
-			// This local summary gets no values before it is merged into ParentInfo.
+			// The drawing's part and overview counts, merged into ParentInfo at the end.
 			LogicSummaryInfo myInfo = new LogicSummaryInfo();
+			myInfo.AddChildValue("nrMainParts", nrMainParts);
+			myInfo.AddChildValue("nrSingleParts", nrSingleParts);
+			myInfo.AddChildValue("nrOverviews", nrOverviews);
 
 			writer.WriteStartElement("Drawing");
 			writer.WriteElementString("DDrawingName", FileName);
@@ -278,9 +282,9 @@ namespace AstBomReport
 				}
             }
 
-	        writer.WriteEndElement();
-
 			writer.WriteElementString("UpdReqUsedIds", UpdReqUsedIds);
+
+	        writer.WriteEndElement();
 			
 			// Merges this drawing's figures into the caller's running totals.
 			ParentInfo.AddValuesFrom(myInfo);

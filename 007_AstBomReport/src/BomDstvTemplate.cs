@@ -302,9 +302,8 @@ namespace AstBomReport
 						break;
 					case "Separator":
 						// Writes the character code of the separator's first character; an empty
-						// separator throws IndexOutOfRangeException here.
-						Int64 lAsciiValue = m_strSeparator[0];
-						node.InnerText = lAsciiValue.ToString();
+						// separator is written empty.
+						node.InnerText = m_strSeparator.Length > 0 ? ((Int64)m_strSeparator[0]).ToString() : "";
 						break;										
 					case "Space":
 						node.InnerText = m_bSpace?"1":"0";
@@ -337,8 +336,7 @@ namespace AstBomReport
 		}
 
 		/// <summary>
-		/// Builds the XML by plain string joining; values are inserted as they are, with no
-		/// escaping.
+		/// Builds the XML by plain string joining; text values are escaped.
 		/// </summary>
 		private string writeTemplateOldStyle(bool bWithoutVersion)
 		{
@@ -352,15 +350,14 @@ namespace AstBomReport
 			}
 
 			ret += "<DStV>" + System.Environment.NewLine;
-			ret += "<Extension>" + Extension + "</Extension>" + System.Environment.NewLine;
-			ret += "<Range>" + Range + "</Range>" + System.Environment.NewLine;
+			ret += "<Extension>" + System.Security.SecurityElement.Escape(Extension) + "</Extension>" + System.Environment.NewLine;
+			ret += "<Range>" + System.Security.SecurityElement.Escape(Range) + "</Range>" + System.Environment.NewLine;
 			ret += "<Min>" + Min.ToString() + "</Min>" + System.Environment.NewLine;
 			ret += "<Max>" + Max.ToString() + "</Max>" + System.Environment.NewLine;
 			ret += "<Exploded>" + m_nUseExplodedBoltAssemblies.ToString() + "</Exploded>" + System.Environment.NewLine;
-			Int64 lAsciiValue = m_strSeparator[0];
-			ret += "<Separator>" + lAsciiValue.ToString() + "</Separator>" + System.Environment.NewLine;
+			ret += "<Separator>" + (m_strSeparator.Length > 0 ? ((Int64)m_strSeparator[0]).ToString() : "") + "</Separator>" + System.Environment.NewLine;
 			ret += "<Space>" + (m_bSpace?"1":"0") + "</Space>" + System.Environment.NewLine;
-			ret += "<ZPart>" + ZPart + "</ZPart>" + System.Environment.NewLine;
+			ret += "<ZPart>" + System.Security.SecurityElement.Escape(ZPart) + "</ZPart>" + System.Environment.NewLine;
 			// Always writes all seventeen parts with every tag, numbered H1 upward so readTemplate
 			// maps them back to the same slots.
 			for (int i = 0; i < 17; i++)
@@ -370,7 +367,7 @@ namespace AstBomReport
 				foreach (DstvTag tag in m_DstvTagParts[i])
 				{		
 					j++;													
-					ret += "<H" + j.ToString() + ">" + tag.Value + "</H" + j.ToString() + ">" + System.Environment.NewLine;
+					ret += "<H" + j.ToString() + ">" + System.Security.SecurityElement.Escape(tag.Value) + "</H" + j.ToString() + ">" + System.Environment.NewLine;
 				}
 				ret += "</Part>" + System.Environment.NewLine;
 			}

@@ -530,7 +530,7 @@ namespace AstBomReport
             writer.WriteElementString("ISummary", m_myItem.Summary);
 
             // Integer division of two whole-number quantities drops any remainder (7 / 2 writes
-            // 3). A main-part quantity of 0 throws DivideByZeroException.
+            // 3). A main-part quantity of 0 counts as 1.
             writer.WriteElementString("IQuantityInMP", (m_nQuantity / m_myItem.GetMainpartQuantity()).ToString());
             if (m_myItem.MainPart != null)
             {
@@ -736,93 +736,92 @@ namespace AstBomReport
                         }
                     case "IQuantityInMP":
                         {
-                            // Same integer division as IQuantityInMP in the XML output; it throws
-                            // when the main-part quantity is 0.
+                            // Same integer division as IQuantityInMP in the XML output.
                             this.m_myItem.strLexSort[i] = (this.m_nQuantity / this.m_myItem.GetMainpartQuantity()).ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMNum":
                         {
-                            // The IM* keys read MainPart without a null check, unlike
-                            // writeXml_TemplateSpecificData.
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.Num;
+                            // The IM* keys of an item without a main part, such as a drawing,
+                            // stay null.
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.Num;
                             BomItem.Sorting.SortType[i] = eSortType.kAlphaNumeric;
                             break;
                         }
                     case "IMName":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.BasePartName;
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.BasePartName;
                             break;
                         }
                     case "IMAssembly":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.AssemblyName;
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.AssemblyName;
                             break;
                         }
                     case "IMQuantity":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.Quantity.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.Quantity.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMUnitWeight":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.UnitWeight.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.UnitWeight.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMUnitPaint":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.UnitPaint.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.UnitPaint.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMTotalWeight":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.TotalWeight.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.TotalWeight.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMTotalExactWeight":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.TotalExactWeight.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.TotalExactWeight.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMTotalAmount":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.TotalAmount.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.TotalAmount.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMTotalPaint":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.TotalPaint.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.TotalPaint.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMUnitAmount":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.UnitAmount.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.UnitAmount.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMX":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.xCollision.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.xCollision.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMY":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.yCollision.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.yCollision.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }
                     case "IMZ":
                         {
-                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart.zCollision.ToString();
+                            this.m_myItem.strLexSort[i] = this.m_myItem.MainPart?.zCollision.ToString();
                             BomItem.Sorting.SortType[i] = eSortType.kNumericOnly;
                             break;
                         }

@@ -985,8 +985,8 @@ namespace AstBomReport
                             vGr.AddMetafileComment(comByte);
 
                             rpt.Document.Pages[i].Draw(vGr, vRect);
-                            vMf.Dispose();
                             vGr.Dispose();
+                            vMf.Dispose();
                         }
                         g.ReleaseHdc(ipMFHwnd);
                         g.Dispose();
@@ -1733,6 +1733,7 @@ namespace AstBomReport
             }
             catch (System.SystemException)
             {
+                m_Template.Key = -1;
             }
             return m_Template.Key;
         }

@@ -253,9 +253,10 @@ namespace AstBomReport
 
                 if (char.IsDigit(space1[0]) && char.IsDigit(space2[0]))
                 {
-                    // A run of digits too long for an int makes int.Parse throw OverflowException.
-                    int result1 = int.Parse(str1);
-                    int result2 = int.Parse(str2);
+                    // Digit runs are compared as decimals, so a run longer than an int holds
+                    // still compares by value.
+                    decimal result1 = decimal.Parse(str1);
+                    decimal result2 = decimal.Parse(str2);
                     resultCompare = result1.CompareTo(result2);
                 }
                 else

@@ -148,8 +148,10 @@ namespace AstBomReport
                 }
 
             }
-            catch (Exception)
-            {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         public string getBomDirectory()
         {
@@ -248,8 +250,10 @@ namespace AstBomReport
                     m_strFilePath = strFullPathFileName;
                     UpdateWindowName();
                 }
-                catch (System.Exception)
-                { }
+                catch (System.Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
         private void SaveReportToDatabase(String strFullPathFileName)
@@ -330,6 +334,7 @@ namespace AstBomReport
             frmExport ef = new frmExport();
             ef.ParentFrm = this;
             ef.ShowDialog();
+            ef.Dispose();
         }
 
         private void toolStripButtonOpen_Click(object sender, EventArgs e)

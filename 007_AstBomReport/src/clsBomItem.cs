@@ -802,13 +802,12 @@ namespace AstBomReport
             writer.WriteElementString("IPaintMetre", bomUnits.astUnitOfArea.getDisplayString(this.UnitPaint, bomUnits.TrimLastZeros));
             writer.WriteElementString("IUnitPaint", bomUnits.astUnitOfArea.getDisplayString(this.UnitPaint, bomUnits.TrimLastZeros));
             ChildInfo.AddChildValue("IUnitPaint", this.UnitPaint);
-            // Global values are scaled in place by the raw m_mainPartQuantity, not
-            // GetMainpartQuantity, so a main-part quantity of 0 zeroes them. Like Quantity above,
-            // they are multiplied again on every call.
-            this.GlobalWeight *= m_mainPartQuantity;
-            this.GlobalExactWeight *= m_mainPartQuantity;
-            this.GlobalPaint *= m_mainPartQuantity;
-            this.GlobalPrice *= m_mainPartQuantity;
+            // Global values are scaled in place by the main-part count, a quantity of 0 counting
+            // as 1 as for Quantity. Like Quantity above, they are multiplied again on every call.
+            this.GlobalWeight *= GetMainpartQuantity();
+            this.GlobalExactWeight *= GetMainpartQuantity();
+            this.GlobalPaint *= GetMainpartQuantity();
+            this.GlobalPrice *= GetMainpartQuantity();
             writer.WriteElementString("IGlobalWeight", bomUnits.astUnitOfWeight.getDisplayString(this.GlobalWeight, bomUnits.TrimLastZeros));
             ChildInfo.AddChildValue("IGlobalWeight", this.GlobalWeight);
             writer.WriteElementString("IGlobalExactWeight", bomUnits.astUnitOfWeight.getDisplayString(this.GlobalExactWeight, bomUnits.TrimLastZeros));

@@ -2074,11 +2074,15 @@ namespace AstBomReport
         private void listTemplates_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The Use button is enabled only for rows that carry a key column, which means
-            // template rows at level 2. It is not disabled again here.
+            // template rows at level 2, and disabled again when no such row is selected.
             if (listTemplates.SelectedItems.Count > 0
                 && listTemplates.SelectedItems[0].SubItems.Count > 1)
             {
                 btnUse.Enabled = true;
+            }
+            else
+            {
+                btnUse.Enabled = false;
             }
         }
 
@@ -2132,9 +2136,8 @@ namespace AstBomReport
             ardMain.SaveReport(ms);
             ms.Seek(2, System.IO.SeekOrigin.Begin);
             System.Text.UnicodeEncoding encoding = new System.Text.UnicodeEncoding();
-            // GetBuffer returns the whole internal buffer, which may include unused trailing bytes
-            // after the report data.
-            string str = encoding.GetString(ms.GetBuffer());
+            // Only the written bytes of the internal buffer are decoded.
+            string str = encoding.GetString(ms.GetBuffer(), 0, (int)ms.Length);
 
             // The first character of the decoded text is dropped before further processing.
             string s_xml = str.Substring(1);

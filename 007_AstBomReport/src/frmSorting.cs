@@ -41,7 +41,8 @@ namespace AstBomReport
             if (!bSectionSupportsSorting)
             {
                 // Returning here leaves both lists empty and the collections and sorting node
-                // unset, so getSorting returns null and OK must not be used.
+                // unset, so getSorting returns null and OK is disabled.
+                btnOk.Enabled = false;
                 return;
             }
 
@@ -92,11 +93,10 @@ namespace AstBomReport
                                 // Assumes every Sort entry has a "key" attribute; an entry without
                                 // one throws here and again when the sort list is filled.
                                 string sortingKey = BomUtils.FindAttributeByName(sortingNodeWalk.Attributes, "key").InnerXml;
-                                // Substring match, not equality: a token key such as "../MName"
-                                // counts as used when the stored key is "MName", because saved
-                                // keys have their "../" prefix stripped. A short key can also
-                                // match longer token keys that contain it.
-                                if (tokenKey.IndexOf(sortingKey) != -1)
+                                // A token key such as "../MName" counts as used when the stored
+                                // key is "MName", because saved keys have their "../" prefix
+                                // stripped.
+                                if (tokenKey == sortingKey || tokenKey == "../" + sortingKey)
                                 {
                                     bIsUsed = true;
                                 }
@@ -145,7 +145,7 @@ namespace AstBomReport
         {
             // Clears every existing child first, so the sort entries written below fully replace
             // the old ones rather than adding to them. If the section does not support sorting the
-            // node was never stored and this call fails on a null node.
+            // node was never stored and OK is disabled.
             m_SortingNode.RemoveAll();
             // Start building xml nodes for sorting
             eSortingDirection sortDirection = eSortingDirection.kUp;
@@ -162,8 +162,8 @@ namespace AstBomReport
                 if (strSortToken != null)
                 {
                     // Header-level tokens carry a leading "../"; it is removed before saving, e.g.
-                    // "../MNum" is stored as key="MNum". The free-list check above relies on this
-                    // by matching with IndexOf instead of equality.
+                    // "../MNum" is stored as key="MNum". The free-list check above allows for
+                    // this prefix.
                     if (strSortToken.StartsWith("../"))
                         strSortToken = strSortToken.Substring(3);
                     // The key is concatenated into the XML text without escaping, so a token

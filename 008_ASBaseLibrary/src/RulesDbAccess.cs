@@ -33,10 +33,10 @@ namespace ASBaseLibrary
                             // both give "...\2009\Configuration\DatabaseConfiguration.xml".
                             string filename = !(str.EndsWith("\\")) ? str + "\\Configuration\\DatabaseConfiguration.xml" : str + "Configuration\\DatabaseConfiguration.xml";
                             DataSet dataSet = new DataSet();
-                            // This throws if the file is absent; the stream is then left unclosed
-                            // and ThisConnection stays non-null with no connection string.
+                            // This throws if the file is absent; ThisConnection is then dropped
+                            // below so that the next access sets it up again.
                             FileStream fileStream = new FileStream(filename, FileMode.Open);
-                            dataSet.ReadXml(fileStream);
+                            using (fileStream) dataSet.ReadXml(fileStream);
                             int num = 0;
                             int index;
                             while (true)
@@ -76,6 +76,10 @@ namespace ASBaseLibrary
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
+                    // A setup that failed before a connection string was set is done again on the
+                    // next access.
+                    if (Operators.CompareString(RulesDbAccess.ThisConnection.ConnectionString, "", false) == 0)
+                        RulesDbAccess.ThisConnection = null;
                     Exception exception = ex;
                     throw exception;
                 }

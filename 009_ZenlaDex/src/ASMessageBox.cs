@@ -392,6 +392,8 @@ namespace ZenlaDex
 
             // Call the DrawString function authored by the graphics object with the message string, drawing font, color, position and format
             e.Graphics.DrawString(m_Message, DisplayFont, SystemBrushes.ControlText, LabelLeft, TOPMARGIN, DisplayFormat);
+            DisplayFont.Dispose();
+            DisplayFormat.Dispose();
         }
 
         /// <summary>
