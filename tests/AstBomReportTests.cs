@@ -206,27 +206,42 @@ namespace Tests
             timer.Dispose();
             Assert.Equal(1, pages);
 
-            // A file that does not load is named in a message.
+            // A file that does not load, and a save under a name too long for the file system, are
+            // each named in a message.
             File.WriteAllText(Path.Combine(m_Dir, "Bad.rdf"), "no report");
-            bool told = false;
+            int told = 0;
+            bool saved = false;
             timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 Form[] boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray();
                 foreach (Form box in boxes)
                 {
-                    told = true;
+                    told++;
                     box.Close();
+                }
+                Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Save As");
+                if (save != null)
+                {
+                    save.Controls.OfType<ComboBox>().Single(c => c.Text.EndsWith(".rdf") && !c.Text.EndsWith(")")).Text = new string('x', 300) + ".rdf";
+                    save.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    return;
                 }
                 var viewer = Application.OpenForms.OfType<frmViewerForm>().FirstOrDefault();
                 if (boxes.Length > 0 || viewer == null || !viewer.Visible) return;
+                if (!saved)
+                {
+                    saved = true;
+                    viewer.BeginInvoke(new Action(() => viewer.GetType().GetMethod("toolStripButtonSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty })));
+                    return;
+                }
                 timer.Stop();
                 viewer.Dispose();
             };
             timer.Start();
             new AsAccess("", false).PreviewRdf(Path.Combine(m_Dir, "Bad.rdf"));
             timer.Dispose();
-            Assert.True(told);
+            Assert.Equal(2, told);
         }
 
         // Opens the designer as the host does and acts on it once it is up.
