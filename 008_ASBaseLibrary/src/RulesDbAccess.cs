@@ -63,7 +63,6 @@ namespace ASBaseLibrary
                             // database path.
                             if (Operators.CompareString(RulesDbAccess.ThisConnection.ConnectionString, "", false) == 0)
                                 RulesDbAccess.ThisConnection.ConnectionString = "DRIVER={Advance ODBC Driver};UID=;PWD=;DBQ=C:\\Documents and Settings\\All Users\\Application Data\\Graitec\\AdvanceSteel\\2009\\Steel\\Data\\AstorRules.mdb";
-                            fileStream.Close();
                         }
                     }
                     // Broken and Closed both lead to Open, so every caller gets an open
