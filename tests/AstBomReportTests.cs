@@ -40,7 +40,7 @@ namespace Tests
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+                foreach (Form box in MessageBoxes())
                     box.Close();
             };
             timer.Start();
@@ -52,6 +52,11 @@ namespace Tests
             starter.Execute();
             timer.Dispose();
             return starter;
+        }
+
+        private static Form[] MessageBoxes()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray();
         }
 
         private string Bom(string pattern)
@@ -214,7 +219,7 @@ namespace Tests
             timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                Form[] boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray();
+                Form[] boxes = MessageBoxes();
                 foreach (Form box in boxes)
                 {
                     told++;
@@ -232,7 +237,7 @@ namespace Tests
                 if (!saved)
                 {
                     saved = true;
-                    viewer.BeginInvoke(new Action(() => viewer.GetType().GetMethod("toolStripButtonSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty })));
+                    viewer.BeginInvoke(new Action(() => Handle(viewer, "toolStripButtonSave_Click")));
                     return;
                 }
                 timer.Stop();
@@ -274,6 +279,25 @@ namespace Tests
                 .Invoke(bar, new object[] { new ToolBarButtonClickEventArgs((ToolBarButton)Field(form, button)) });
         }
 
+        // A call of the form's event handler name.
+        private static void Handle(Form form, string name)
+        {
+            form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        // A left click on the designer at height y.
+        private static void Press(Control designer, int y)
+        {
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, y, 0) });
+        }
+
+        // Clicks down the designer until a band of type T alone is selected.
+        private static void SelectBand<T>(DataDynamics.ActiveReports.Design.Designer designer)
+        {
+            for (int y = 0; y < 1000 && !(designer.Selection.Count == 1 && designer.Selection[0] is T); y += 4)
+                Press(designer, y);
+        }
+
         private object UserTemplates(string sql)
         {
             return Scalar(DotNetRoots.eDataSources.kAssemblyMarks, sql);
@@ -313,11 +337,9 @@ namespace Tests
             Design(1, eReportLocation.kUser, ref commCode, form =>
             {
                 var designer = (DataDynamics.ActiveReports.Design.Designer)Field(form, "ardMain");
-                var mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                for (int y = 0; y < 1000 && !(designer.Selection.Count == 1 && designer.Selection[0] is DataDynamics.ActiveReports.PageHeader); y += 4)
-                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, y, 0) });
+                SelectBand<DataDynamics.ActiveReports.PageHeader>(designer);
                 using (OnDialogs(On<frmSorting>(d => { sortingOk = ((Button)Field(d, "btnOk")).Enabled; d.Close(); })))
-                    form.GetType().GetMethod("onSorting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Handle(form, "onSorting");
                 var tree = (TreeView)Field(form, "ReportList");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>()).First();
                 var list = (ListView)Field(form, "listTemplates");
@@ -415,14 +437,13 @@ namespace Tests
                                  On<frmSorting>(d => { Find<CheckBox>(d).Checked = true; ((Button)Field(d, "btnOk")).PerformClick(); })))
                 {
                     var designer = (DataDynamics.ActiveReports.Design.Designer)Field(form, "ardMain");
-                    var mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     // A click on the name field of the detail band selects it.
-                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, 100, 0) });
+                    Press(designer, 100);
                     Click(form, "tlbLayout", "fieldContent");
                     Click(form, "tlbTemplateProp", "reportContent");
                     // The detail band's title, then its context menu's sorting.
-                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, 85, 0) });
-                    form.GetType().GetMethod("onSorting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Press(designer, 85);
+                    Handle(form, "onSorting");
                     Click(form, "tlbTemplateProp", "saveTemplate");
                 }
                 form.Close();
@@ -442,9 +463,7 @@ namespace Tests
             {
                 var designer = (DataDynamics.ActiveReports.Design.Designer)Field(form, "ardMain");
                 designer.ExecuteAction(DataDynamics.ActiveReports.Design.DesignerAction.InsertGroupHeaderFooter);
-                var mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                for (int y = 0; y < 1000 && !(designer.Selection.Count == 1 && designer.Selection[0] is DataDynamics.ActiveReports.GroupHeader); y += 4)
-                    mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, y, 0) });
+                SelectBand<DataDynamics.ActiveReports.GroupHeader>(designer);
                 using (OnDialogs(On<frmTemplateGrouping>(d => { Find<ListBox>(d).SelectedItem = "Name"; d.AcceptButton.PerformClick(); })))
                     designer.ContextMenu.MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Group by")?.MenuItems[1].PerformClick();
                 Click(form, "tlbTemplateProp", "saveTemplate");
