@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -190,14 +189,12 @@ namespace ZenlaDex
             m_Button2 = new Button();
             m_Button3 = new Button();
 
-            // These sizes match BUTTONWIDTH and BUTTONHEIGHT, which the layout code uses in its
-            // sums.
-            m_Button1.Width = 75;
-            m_Button1.Height = 23;
-            m_Button2.Width = 75;
-            m_Button2.Height = 23;
-            m_Button3.Width = 75;
-            m_Button3.Height = 23;
+            m_Button1.Width = (int)BUTTONWIDTH;
+            m_Button1.Height = (int)BUTTONHEIGHT;
+            m_Button2.Width = (int)BUTTONWIDTH;
+            m_Button2.Height = (int)BUTTONHEIGHT;
+            m_Button3.Width = (int)BUTTONWIDTH;
+            m_Button3.Height = (int)BUTTONHEIGHT;
 
             m_Button1.Text = Button1Text;
             m_Button2.Text = Button2Text;
@@ -322,13 +319,13 @@ namespace ZenlaDex
             switch (m_Icon)
             {
                 case MessageBoxIcon.Asterisk:
-                    e.Graphics.DrawIcon(SystemIcons.Asterisk, 10, 10);
+                    e.Graphics.DrawIcon(SystemIcons.Asterisk, (int)PICTURELEFTMARGIN, (int)TOPMARGIN);
                     break;
                 case MessageBoxIcon.Hand:
-                    e.Graphics.DrawIcon(SystemIcons.Error, 10, 10);
+                    e.Graphics.DrawIcon(SystemIcons.Error, (int)PICTURELEFTMARGIN, (int)TOPMARGIN);
                     break;
                 case MessageBoxIcon.Exclamation:
-                    e.Graphics.DrawIcon(SystemIcons.Exclamation, 10, 10);
+                    e.Graphics.DrawIcon(SystemIcons.Exclamation, (int)PICTURELEFTMARGIN, (int)TOPMARGIN);
                     break;
                 // With no icon, the message moves left into the space the icon would use: 10
                 // instead of 60.
@@ -336,7 +333,7 @@ namespace ZenlaDex
                     LabelLeft = PICTURELEFTMARGIN;
                     break;
                 case MessageBoxIcon.Question:
-                    e.Graphics.DrawIcon(SystemIcons.Question, 10, 10);
+                    e.Graphics.DrawIcon(SystemIcons.Question, (int)PICTURELEFTMARGIN, (int)TOPMARGIN);
                     break;
             }
 
@@ -403,21 +400,12 @@ namespace ZenlaDex
         /// </summary>
         private static void m_DisplayForm_SizeChanged(object sender, EventArgs e)
         {
-            m_DisplayForm.Left = Convert.ToInt32(Conversions.ToDouble(Operators.SubtractObject(m_DisplayForm.Left, Operators.DivideObject(Operators.SubtractObject(NewLateBinding.LateGet(sender, null, "width", new object[0], null, null, null), m_DisplayFormSize.Width), 2.0))));
-            m_DisplayForm.Top = Convert.ToInt32(Conversions.ToDouble(Operators.SubtractObject(m_DisplayForm.Top, Operators.DivideObject(Operators.SubtractObject(NewLateBinding.LateGet(sender, null, "height", new object[0], null, null, null), m_DisplayFormSize.Height), 2.0))));
-            object obj = NewLateBinding.LateGet(sender, null, "size", new object[0], null, null, null);
-            Size zero;
-            if (obj == null)
-            {
-                zero = new Size();
-            }
-            else
-            {
-                zero = (Size)obj;
-            }
+            Form form = (Form)sender;
+            m_DisplayForm.Left = Convert.ToInt32(m_DisplayForm.Left - (form.Width - m_DisplayFormSize.Width) / 2.0);
+            m_DisplayForm.Top = Convert.ToInt32(m_DisplayForm.Top - (form.Height - m_DisplayFormSize.Height) / 2.0);
             // Store the new size so that the next resize is measured from it and not from the
             // first size.
-            m_DisplayFormSize = zero;
+            m_DisplayFormSize = form.Size;
         }
     }
 }
