@@ -11,7 +11,7 @@ namespace DotNetHelper
 		{
 		}
 
-		#region IAstNetRuleLoader8 Members
+		#region IAstNetRuleLoader91 Members
 
 		public object GetRule(string ruleFullPathDllName, Guid ruleGuid)
 		{
