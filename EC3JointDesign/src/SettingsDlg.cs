@@ -14,8 +14,8 @@ namespace EC3JointDesign
             this.InitializeComponent();
             this.Visible = false;
             // Fill combobox in Thread condition.
-            string threadCondTensionPromptText = DbUtils.getUPSPrompt( (long) 41203);
-            string threadCondTensionPromptText2 = DbUtils.getUPSPrompt((long)41204);
+            string threadCondTensionPromptText = DbUtils.getUPSPrompt(41203);
+            string threadCondTensionPromptText2 = DbUtils.getUPSPrompt(41204);
             // Drop the designer items so item order matches the stored index.
             cbBoltThreadCond.Items.Clear();
             cbBoltThreadCond.Items.Add(threadCondTensionPromptText);

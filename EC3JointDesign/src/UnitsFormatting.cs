@@ -174,8 +174,7 @@ namespace EC3JointDesign
             // A fresh provider per call picks up the current UnitsManager, so reassigning the
             // property takes effect on the next Format.
             UnitFormatProvider provider = new UnitFormatProvider(UnitsManager);
-            String ret = String.Format(provider, format, args);
-            return ret;
+            return String.Format(provider, format, args);
         }
     }
 
@@ -201,7 +200,7 @@ namespace EC3JointDesign
         {
             // An unknown type leaves this unit unfilled by the manager, so its display and symbol
             // are whatever a fresh UnitClass gives.
-            IUnit unit = (IUnit)new UnitClass();
+            IUnit unit = new UnitClass();
             double val = value;
 
             switch (type)
@@ -262,7 +261,7 @@ namespace EC3JointDesign
         /// </summary>
         public double GetFactor(UnitType type)
         {
-            IUnit unit = (IUnit)new UnitClass();
+            IUnit unit = new UnitClass();
 
             switch (type)
             {
@@ -312,7 +311,7 @@ namespace EC3JointDesign
 
         public string GetSymbol(UnitType type)
         {
-            IUnit unit = (IUnit)new UnitClass();
+            IUnit unit = new UnitClass();
 
             switch (type)
             {
