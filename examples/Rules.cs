@@ -58,7 +58,7 @@ namespace Host
         // metsec <sType> [countersunk] [brace]
         private static void MetsecJob(string[] args)
         {
-            RunRule<WelleLin.MetsecSideRailAntiSag>("004_WelleLin/bin/WelleLin.dll", "429249aa-909e-431d-819b-a7b2f8e57125", rule =>
+            RunRule<WelleLin.MetsecSideRailAntiSag>("WelleLin/bin/WelleLin.dll", "429249aa-909e-431d-819b-a7b2f8e57125", rule =>
             {
                 rule.StrutType = Arg(args, 1, "HCS");
                 rule.CounterSunkBolts = Array.IndexOf(args, "countersunk") > 0;

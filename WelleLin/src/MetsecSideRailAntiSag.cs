@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualBasic.CompilerServices;
 using ASBaseLibrary;
 
 namespace WelleLin
@@ -186,7 +185,7 @@ namespace WelleLin
                 // it to sit at the stiffener's edge distance.
                 double EbEdgeDist = Eave1.getProfType().getGeometricalData(AstSTEELAUTOMATIONLib.eProfCommonData.eTfProfTypeEdgeDist);
 
-                //        'Create Eaves Stiffener Bolts
+                // Create Eaves Stiffener Bolts
                 OT_SideCS.setFrom(CS1);
 
                 TempVector.setFrom(OT_SideCS.YAxis);
@@ -243,10 +242,10 @@ namespace WelleLin
                         EaveBolt1.AssemblyLocation = AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart;
                         EaveBolt1.BoltSet = BoltsAssembly;
                         EaveBolt1.SetHoleTolerance(2, true);
-                        var Eave1EaveEaveBolt1Bgs = ThisJoint.CreateObjectsArray();
-                        Eave1EaveEaveBolt1Bgs.Add(Eave1);
-                        Eave1EaveEaveBolt1Bgs.Add(EavesBeam);
-                        EaveBolt1.Connect(Eave1EaveEaveBolt1Bgs, AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart);
+                        var FirstBoltParts = ThisJoint.CreateObjectsArray();
+                        FirstBoltParts.Add(Eave1);
+                        FirstBoltParts.Add(EavesBeam);
+                        EaveBolt1.Connect(FirstBoltParts, AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart);
 
                         ResultObjects.Add(EaveBolt1);
 
@@ -307,11 +306,11 @@ namespace WelleLin
                 EaveBolt1.BoltSet = BoltsAssembly;
                 EaveBolt1.SetHoleTolerance(2, true);
 
-                var Eave1EaveEaveBolt1bhs = ThisJoint.CreateObjectsArray();
-                Eave1EaveEaveBolt1bhs.Add(Eave1);
-                Eave1EaveEaveBolt1bhs.Add(EavesBeam);
-                Eave1EaveEaveBolt1bhs.Add(HangerCleat);
-                EaveBolt1.Connect(Eave1EaveEaveBolt1bhs, AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart);
+                var StiffenerBoltParts = ThisJoint.CreateObjectsArray();
+                StiffenerBoltParts.Add(Eave1);
+                StiffenerBoltParts.Add(EavesBeam);
+                StiffenerBoltParts.Add(HangerCleat);
+                EaveBolt1.Connect(StiffenerBoltParts, AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart);
 
                 ResultObjects.Add(EaveBolt1);
 
@@ -367,9 +366,9 @@ namespace WelleLin
                 // Create Eaves Brace Cleat
                 m_EavesBraceCleatRole = ConstructionHelpers.ConstructRole(EavesBraceCleatRoleName + "#3" + m_RailCount + m_RowCount, AstSTEELAUTOMATIONLib.eClassType.eClassTypeStraightBeam);
                 RoofAntiSagBase1.EnableBeamAttributes(ref m_EavesBraceCleatRole);
-                // Eave1Bgs collects every part the web bolts clamp. The brace cleat and the
+                // WebBoltParts collects every part the web bolts clamp. The brace cleat and the
                 // packing plate are added only when they exist.
-                var Eave1Bgs = ThisJoint.CreateObjectsArray();
+                var WebBoltParts = ThisJoint.CreateObjectsArray();
                 if (EavesBraceCleat == true)
                 {
                     PP1 = new DSCGEOMCOMLib.Point3dClass();
@@ -447,10 +446,10 @@ namespace WelleLin
                     // The brace cleat goes to m_EavesBraceCleats, not to ResultObjects like the
                     // other parts.
                     m_EavesBraceCleats.Add(EaveCleat);
-                    Eave1Bgs.Add(EaveCleat);
+                    WebBoltParts.Add(EaveCleat);
                 }
 
-                //'Create Anti Sag Bolts
+                // Create Anti Sag Bolts
                 //----------------------
                 PP1 = new DSCGEOMCOMLib.Point3dClass();
                 PP1.setFrom(CS1.Origin);
@@ -478,7 +477,7 @@ namespace WelleLin
                 if (CounterSunkBolts == true)
                 {
                     dType = "CSK";
-                    Eave1Bgs.Add(Pp1);
+                    WebBoltParts.Add(Pp1);
                 }
 
                 // Two web bolts GaugeLine2 apart, centred on the origin, so they land on the two
@@ -490,9 +489,9 @@ namespace WelleLin
 
                 ResultObjects.Add(EabBolt2);
 
-                Eave1Bgs.Add(Eave1);
-                Eave1Bgs.Add(EavesBeam);
-                EabBolt2.Connect(Eave1Bgs, AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart);
+                WebBoltParts.Add(Eave1);
+                WebBoltParts.Add(EavesBeam);
+                EabBolt2.Connect(WebBoltParts, AstSTEELAUTOMATIONLib.eAssembleLocation.eAssembleLocationBeamStart);
 
                 if (CounterSunkBolts == true)
                 {
