@@ -71,7 +71,7 @@ namespace Host
         {
             string[] guids = { "438B4D64-74D8-43BE-A9C2-62497493BD28", "5395967C-36BC-410F-AAA1-D99B1C1161ED", "1A9DF2D0-13C2-4231-BFE0-ABDC0769C26B" };
             int kind = Array.IndexOf(new[] { "direct", "inset", "oversail" }, Arg(args, 1, "direct"));
-            RunRule<Mezzanine_Floor.MezzFloor>("011_MezzanineFloor/bin/Mezzanine_Floor.dll", guids[kind], rule => { },
+            RunRule<Mezzanine_Floor.MezzFloor>("Mezzanine_Floor/bin/Mezzanine_Floor.dll", guids[kind], rule => { },
                 Beam("UC 203x203x46", 0, 0, 0, 0, 0, 3000), Beam("UC 203x203x46", 3000, 0, 0, 3000, 0, 3000),
                 Beam("UC 203x203x46", 3000, 4000, 0, 3000, 4000, 3000), Beam("UC 203x203x46", 0, 4000, 0, 0, 4000, 3000));
         }
