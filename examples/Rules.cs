@@ -104,7 +104,7 @@ namespace Host
         // siderail [flange check distance]: three side rails 1800 apart up a wall.
         private static void SideRailJob(string[] args)
         {
-            RunRule<BelraLix.ZenreNiaSideRailAntiSagNew>("006_BelraLix/bin/BelraLix.dll", "6A0D2E91-4B7C-4F35-8C21-9E3B5D7A1F04",
+            RunRule<BelraLix.ZenreNiaSideRailAntiSagNew>("BelraLix/bin/BelraLix.dll", "6A0D2E91-4B7C-4F35-8C21-9E3B5D7A1F04",
                 rule => rule.FlangeCheckDistance = double.Parse(Arg(args, 1, "50")),
                 Beam("SR 142", 0, 0, 1000, 6000, 0, 1000), Beam("SR 142", 0, 0, 2800, 6000, 0, 2800), Beam("SR 142", 0, 0, 4600, 6000, 0, 4600));
         }

@@ -4,7 +4,6 @@ using System;
 using ASBaseLibrary;
 using AstSTEELAUTOMATIONLib;
 using DSCGEOMCOMLib;
-using Microsoft.VisualBasic;
 using Point3d = DSCGEOMCOMLib.Point3d;
 using Point3dClass = DSCGEOMCOMLib.Point3dClass;
 using Vector3d = DSCGEOMCOMLib.Vector3d;
@@ -24,13 +23,10 @@ namespace BelraLix {
             var distBefore = 0.0;
             var distAfter = 0.0;
             Point3d sideIntPoint = new Point3dClass();
-            Axis SideBeamAxis;
-            var pointOnThisCS = default( Point3dClass );
+            var pointOnThisCS = new Point3dClass();
             var temp_Vector = new Vector3dClass();
 
-            pointOnThisCS = new Point3dClass();
-            SideBeamAxis = new Axis();
-            SideBeamAxis = new Axis( thisCS.YAxis, refPoint );
+            var SideBeamAxis = new Axis( thisCS.YAxis, refPoint );
             SideBeamAxis.IntersectWithBeam( thisRail, ref sideIntPoint );
             distBefore = refPoint.DistanceTo( sideIntPoint );
             pointOnThisCS.setFrom( refPoint );
@@ -43,11 +39,7 @@ namespace BelraLix {
             SideBeamAxis.IntersectWithBeam( thisRail, ref sideIntPoint );
             distAfter = pointOnThisCS.DistanceTo( sideIntPoint );
             // The difference must be strictly below EPS; a difference equal to EPS returns false.
-            if( Math.Abs( distBefore - distAfter ) < EPS ) {
-                return true;
-            } else {
-                return false;
-            }
+            return Math.Abs( distBefore - distAfter ) < EPS;
         }
     }
 }
