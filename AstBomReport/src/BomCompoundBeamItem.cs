@@ -32,7 +32,7 @@ namespace AstBomReport
         }
 
         public BomCompoundBeamItem(BomCompoundBeamItem src)
-            : base((BomBeamItem)src)
+            : base(src)
         {
             this.behavior = src.behavior;
         }

@@ -993,7 +993,7 @@ namespace AstBomReport
             int nRet = 1;
 
             long MaxReportTemplateSize = 1024 * 60;  // 60 KBytes
-            if ((template.Xml.Length) < ((long)5 * MaxReportTemplateSize))
+            if ((template.Xml.Length) < (5 * MaxReportTemplateSize))
             {
                 switch (location)
                 {

@@ -108,7 +108,7 @@ namespace AstBomReport
 
             if (nTemplateKey == -1)
             {
-                BomDbKeyNamePair[] Templates = BomDbAccess.GetTemplatesByType((eReportLocation)_Location, 3);
+                BomDbKeyNamePair[] Templates = BomDbAccess.GetTemplatesByType(_Location, 3);
                 if (Templates.Length == 0)
                 {
                     return;

@@ -43,7 +43,7 @@ namespace AstBomReport
         public static bool FindControlRect(XmlAttributeCollection collection, ref double height, ref double left, ref double top, ref double width)
         {
             XmlAttribute node;
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Height");
+            node = FindAttributeByName(collection, "Height");
             if (node == null)
             {
                 return false;
@@ -54,7 +54,7 @@ namespace AstBomReport
             double.TryParse(node.Value, out height);
             height = (int)height;
 
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Left");
+            node = FindAttributeByName(collection, "Left");
             if (node == null)
             {
                 return false;
@@ -62,7 +62,7 @@ namespace AstBomReport
             double.TryParse(node.Value, out left);
             left = (int)left;
 
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Top");
+            node = FindAttributeByName(collection, "Top");
             if (node == null)
             {
                 return false;
@@ -70,7 +70,7 @@ namespace AstBomReport
             double.TryParse(node.Value, out top);
             top = (int)top;
             
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Width");
+            node = FindAttributeByName(collection, "Width");
             if (node == null)
             {
                 return false;
@@ -85,9 +85,9 @@ namespace AstBomReport
         ///</summary>
         public static bool SetSectionHeight(XmlAttributeCollection sectionAttributes, double dSectionHeight)
         {
-            // Negative heights are rejected. The old value is parsed but not used, and the new one
-            // is written in the current culture's format.
-            XmlAttribute node = FindAttributeByName(sectionAttributes as XmlAttributeCollection, "Height");
+            // Negative heights are rejected. The new value is written in the current culture's
+            // format.
+            XmlAttribute node = FindAttributeByName(sectionAttributes, "Height");
             if (dSectionHeight < 0)
             {
                 return false;
@@ -96,9 +96,6 @@ namespace AstBomReport
             {
                 return false;
             }
-            string dText = node.Value;
-            double dVal = 0;
-            Double.TryParse(dText, out dVal);
             node.Value = dSectionHeight.ToString();
             return true;
         }
@@ -110,28 +107,28 @@ namespace AstBomReport
             // Values are written in the current culture's format. When an attribute is missing,
             // the earlier attributes have already been overwritten.
             XmlAttribute node;
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Height");
+            node = FindAttributeByName(collection, "Height");
             if (node == null)
             {
                 return false;
             }
             node.Value = height.ToString();
 
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Left");
+            node = FindAttributeByName(collection, "Left");
             if (node == null)
             {
                 return false;
             }
             node.Value = left.ToString();
 
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Top");
+            node = FindAttributeByName(collection, "Top");
             if (node == null)
             {
                 return false;
             }
             node.Value = top.ToString();
 
-            node = FindAttributeByName(collection as XmlAttributeCollection, "Width");
+            node = FindAttributeByName(collection, "Width");
             if (node == null)
             {
                 return false;

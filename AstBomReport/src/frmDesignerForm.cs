@@ -1502,7 +1502,7 @@ namespace AstBomReport
                 // template therefore does not reload it or ask to save.
                 if (eFocused == eSelected
                     && nSelected.Level >= 3 && nFocused.Level >= 3
-                    && (string)nFocused.Name == (string)nSelected.Name)
+                    && nFocused.Name == nSelected.Name)
                 {
                     change = false;
                 }
