@@ -28,7 +28,6 @@ namespace DotNetHelper
 			}
 			catch(Exception e)
 			{
-				string strResourceString = e.Message;
 				// Rethrowing with throw(e) resets the stack trace to this method.
 				throw(e);
 			}
@@ -48,12 +47,7 @@ namespace DotNetHelper
 			}
 			catch(Exception e)
 			{
-				string strResourceString = e.Message;
-
-				ReflectionTypeLoadException re = e as ReflectionTypeLoadException;
-                // A ReflectionTypeLoadException raised by GetTypes lists the failing types in its
-                // LoaderExceptions property.
-                throw(e);
+				throw(e);
 			}
 			return obj;
 		}

@@ -349,9 +349,6 @@ namespace ZenlaDex
             // Declare the size restriction area value; width restriciton is 1000 and height 3000
             DisplayAreaSize = new SizeF(1000, 3000);
 
-            // Declare the drawing area size value; it is only a placeholder until the message has been measured
-            DrawAreaSize = new SizeF();
-
             // Call the MeasureString function of the graphics object to work out the drawing area size
             // based on the message, font type, area size restriction and formatting. The characters fitted
             // and lines filled values are returned by this function but are not used here.
