@@ -106,14 +106,14 @@ namespace AstBomReport
         public BomSorting(string XmlSrc, bool _isDstvTemplate, bool bIsMPSorting)
         {
             // The standard exchange format ignores XmlSrc and sorts ascending by IPNum, then by
-            // IName. The first key keeps the default sort type.
+            // IName, both lexicographically.
             if (_isDstvTemplate)
             {
                 //sorting column number in the dstv template
                 direction = eSortingDirection.kUp;
                 //  Model name, BP pos number 
                 Sort = new string[2] {"IPNum","IName"};
-                SortType = new eSortType[2] { default(eSortType), eSortType.kLexicographic };
+                SortType = new eSortType[2] { eSortType.kLexicographic, eSortType.kLexicographic };
                 return;
             }
 

@@ -330,7 +330,7 @@ namespace AstBomReport
                     {
                         // The SortType array must have at least ml entries, or the lookup is out
                         // of range.
-                        if (BomItem.Sorting.SortType[i] == eSortType.kLexicographical)
+                        if (BomItem.Sorting.SortType[i] == eSortType.kLexicographic)
                         {
                             // isLower already reflects the direction; the negations here and again
                             // at the end of the method can cancel each other out.
@@ -431,7 +431,7 @@ namespace AstBomReport
                     if (ss1 != null && ss2 != null
                         && ss1 != "" && ss2 != "") // comparing strings
                     {
-                        if (BomMainPart.MPSorting.SortType[i] == eSortType.kLexicographical)
+                        if (BomMainPart.MPSorting.SortType[i] == eSortType.kLexicographic)
                         {
                             nRes = isLower(ss1, ss2, (BomMainPart.MPSorting.direction == eSortingDirection.kUp));
                             if (BomMainPart.MPSorting.direction == eSortingDirection.kDown)

@@ -75,7 +75,6 @@ namespace AstBomReport
     public enum eSortType
     {
         kLexicographic = 0,
-        kLexicographical = kLexicographic,
         kNumericOnly,
         kAlphaNumeric,
     }
