@@ -32,14 +32,14 @@ namespace ASBaseLibrary
                         // below so that the next access sets it up again.
                         using (FileStream fileStream = new FileStream(filename, FileMode.Open))
                             dataSet.ReadXml(fileStream);
-                        for (int index = 0; index < dataSet.Tables[0].Rows.Count; index++)
+                        foreach (DataRow row in dataSet.Tables[0].Rows)
                         {
                             // Only the first row with Platform "x64" and Name "AstorRules"
                             // is used; later duplicates are ignored, and a missing column
                             // throws.
-                            if (dataSet.Tables[0].Rows[index]["Platform"].ToString() == "x64" && dataSet.Tables[0].Rows[index]["Name"].ToString() == "AstorRules")
+                            if (row["Platform"].ToString() == "x64" && row["Name"].ToString() == "AstorRules")
                             {
-                                RulesDbAccess.ThisConnection.ConnectionString = dataSet.Tables[0].Rows[index]["Value"].ToString();
+                                RulesDbAccess.ThisConnection.ConnectionString = row["Value"].ToString();
                                 break;
                             }
                         }
